@@ -1,0 +1,1069 @@
+namespace NordaVan
+{
+    //класс выборки полей
+    internal class SubmitItem_fieldsRowExt
+    {
+        //строка выборки из таблицы
+        private dsMain.SubmitItemsFieldsRow row;
+
+        /// <summary>
+        /// Wraps one row of the service fields table and reaches its 45 numbered columns by number
+        /// instead of by column name. The row is held by reference, so every setter here writes
+        /// into that same row object and anyone else holding it sees the change at once. Nothing in
+        /// this class saves the row to the database. Adding a field beyond 45 means adding a case
+        /// to each of the eight switches below. A switch left without the new case will read that
+        /// number as null or false, or drop writes to it, with no error.
+        /// </summary>
+        public SubmitItem_fieldsRowExt(dsMain.SubmitItemsFieldsRow _row)
+        {
+            //сохраняем строку выборки
+            row = _row;
+        }
+
+        /// <summary>
+        /// Passes straight through to the row's service_type column, with no range check or
+        /// conversion.
+        /// </summary>
+        public long Service_type
+        {
+            get { return row.service_type; }
+            set { row.service_type = value; }
+        }
+
+        //получить название i-того поля
+        public string FieldName(int id)
+        {
+            // Valid ids are one-based and run from 1 to 45. For example, FieldName(1) reads
+            // field_name1 and FieldName(45) reads field_name45. Zero, negative ids and anything
+            // above 45 all fall to the default branch.
+            switch (id)
+            {
+                case 1:
+                    return row.field_name1;
+                case 2:
+                    return row.field_name2;
+                case 3:
+                    return row.field_name3;
+                case 4:
+                    return row.field_name4;
+                case 5:
+                    return row.field_name5;
+                case 6:
+                    return row.field_name6;
+                case 7:
+                    return row.field_name7;
+                case 8:
+                    return row.field_name8;
+                case 9:
+                    return row.field_name9;
+                case 10:
+                    return row.field_name10;
+
+                case 11:
+                    return row.field_name11;
+                case 12:
+                    return row.field_name12;
+                case 13:
+                    return row.field_name13;
+                case 14:
+                    return row.field_name14;
+                case 15:
+                    return row.field_name15;
+                case 16:
+                    return row.field_name16;
+                case 17:
+                    return row.field_name17;
+                case 18:
+                    return row.field_name18;
+                case 19:
+                    return row.field_name19;
+                case 20:
+                    return row.field_name20;
+
+                case 21:
+                    return row.field_name21;
+                case 22:
+                    return row.field_name22;
+                case 23:
+                    return row.field_name23;
+                case 24:
+                    return row.field_name24;
+                case 25:
+                    return row.field_name25;
+                case 26:
+                    return row.field_name26;
+                case 27:
+                    return row.field_name27;
+                case 28:
+                    return row.field_name28;
+                case 29:
+                    return row.field_name29;
+                case 30:
+                    return row.field_name30;
+
+                case 31:
+                    return row.field_name31;
+                case 32:
+                    return row.field_name32;
+                case 33:
+                    return row.field_name33;
+                case 34:
+                    return row.field_name34;
+                case 35:
+                    return row.field_name35;
+                case 36:
+                    return row.field_name36;
+                case 37:
+                    return row.field_name37;
+                case 38:
+                    return row.field_name38;
+                case 39:
+                    return row.field_name39;
+                case 40:
+                    return row.field_name40;
+
+                case 41:
+                    return row.field_name41;
+                case 42:
+                    return row.field_name42;
+                case 43:
+                    return row.field_name43;
+                case 44:
+                    return row.field_name44;
+                case 45:
+                    return row.field_name45;
+                // An id outside 1..45 returns null instead of throwing. A loop that runs past 45
+                // therefore gets null names rather than an error, and a null result does not show
+                // that the id was valid.
+                default:
+                    return null;
+            }
+        }
+
+        //получить признак заполнения поля длинным текстом i-того поля
+        public bool FieldIsLong(int id)
+        {
+            // The same number picks the same field in all four column groups. Field 7's name and
+            // flags are field_name7, field_islong7, field_listname7 and field_isenabled7. Keep the
+            // getter and setter switches for each group in step, or a number will read one column
+            // and write another.
+            switch (id)
+            {
+                case 1:
+                    return row.field_islong1;
+                case 2:
+                    return row.field_islong2;
+                case 3:
+                    return row.field_islong3;
+                case 4:
+                    return row.field_islong4;
+                case 5:
+                    return row.field_islong5;
+                case 6:
+                    return row.field_islong6;
+                case 7:
+                    return row.field_islong7;
+                case 8:
+                    return row.field_islong8;
+                case 9:
+                    return row.field_islong9;
+                case 10:
+                    return row.field_islong10;
+
+                case 11:
+                    return row.field_islong11;
+                case 12:
+                    return row.field_islong12;
+                case 13:
+                    return row.field_islong13;
+                case 14:
+                    return row.field_islong14;
+                case 15:
+                    return row.field_islong15;
+                case 16:
+                    return row.field_islong16;
+                case 17:
+                    return row.field_islong17;
+                case 18:
+                    return row.field_islong18;
+                case 19:
+                    return row.field_islong19;
+                case 20:
+                    return row.field_islong20;
+
+                case 21:
+                    return row.field_islong21;
+                case 22:
+                    return row.field_islong22;
+                case 23:
+                    return row.field_islong23;
+                case 24:
+                    return row.field_islong24;
+                case 25:
+                    return row.field_islong25;
+                case 26:
+                    return row.field_islong26;
+                case 27:
+                    return row.field_islong27;
+                case 28:
+                    return row.field_islong28;
+                case 29:
+                    return row.field_islong29;
+                case 30:
+                    return row.field_islong30;
+
+                case 31:
+                    return row.field_islong31;
+                case 32:
+                    return row.field_islong32;
+                case 33:
+                    return row.field_islong33;
+                case 34:
+                    return row.field_islong34;
+                case 35:
+                    return row.field_islong35;
+                case 36:
+                    return row.field_islong36;
+                case 37:
+                    return row.field_islong37;
+                case 38:
+                    return row.field_islong38;
+                case 39:
+                    return row.field_islong39;
+                case 40:
+                    return row.field_islong40;
+
+                case 41:
+                    return row.field_islong41;
+                case 42:
+                    return row.field_islong42;
+                case 43:
+                    return row.field_islong43;
+                case 44:
+                    return row.field_islong44;
+                case 45:
+                    return row.field_islong45;
+                // An out-of-range id reads as false, the same as a field whose long-text flag is
+                // off. FieldIsLong(46) and a cleared field_islong1 give the same answer.
+                default:
+                    return false;
+            }
+        }
+
+        //получить признак заполнения поля списком i-того поля
+        public bool FieldListName(int id)
+        {
+            // Numbering and range match FieldName: ids 1 to 45 map to field_listname1 to
+            // field_listname45.
+            switch (id)
+            {
+                case 1:
+                    return row.field_listname1;
+                case 2:
+                    return row.field_listname2;
+                case 3:
+                    return row.field_listname3;
+                case 4:
+                    return row.field_listname4;
+                case 5:
+                    return row.field_listname5;
+                case 6:
+                    return row.field_listname6;
+                case 7:
+                    return row.field_listname7;
+                case 8:
+                    return row.field_listname8;
+                case 9:
+                    return row.field_listname9;
+                case 10:
+                    return row.field_listname10;
+
+                case 11:
+                    return row.field_listname11;
+                case 12:
+                    return row.field_listname12;
+                case 13:
+                    return row.field_listname13;
+                case 14:
+                    return row.field_listname14;
+                case 15:
+                    return row.field_listname15;
+                case 16:
+                    return row.field_listname16;
+                case 17:
+                    return row.field_listname17;
+                case 18:
+                    return row.field_listname18;
+                case 19:
+                    return row.field_listname19;
+                case 20:
+                    return row.field_listname20;
+
+                case 21:
+                    return row.field_listname21;
+                case 22:
+                    return row.field_listname22;
+                case 23:
+                    return row.field_listname23;
+                case 24:
+                    return row.field_listname24;
+                case 25:
+                    return row.field_listname25;
+                case 26:
+                    return row.field_listname26;
+                case 27:
+                    return row.field_listname27;
+                case 28:
+                    return row.field_listname28;
+                case 29:
+                    return row.field_listname29;
+                case 30:
+                    return row.field_listname30;
+
+                case 31:
+                    return row.field_listname31;
+                case 32:
+                    return row.field_listname32;
+                case 33:
+                    return row.field_listname33;
+                case 34:
+                    return row.field_listname34;
+                case 35:
+                    return row.field_listname35;
+                case 36:
+                    return row.field_listname36;
+                case 37:
+                    return row.field_listname37;
+                case 38:
+                    return row.field_listname38;
+                case 39:
+                    return row.field_listname39;
+                case 40:
+                    return row.field_listname40;
+
+                case 41:
+                    return row.field_listname41;
+                case 42:
+                    return row.field_listname42;
+                case 43:
+                    return row.field_listname43;
+                case 44:
+                    return row.field_listname44;
+                case 45:
+                    return row.field_listname45;
+                // Ids outside 1..45 read as false, the same as a cleared flag, so the result
+                // cannot be used to test whether an id exists.
+                default:
+                    return false;
+            }
+        }
+
+        //получить признак включения i-того поля
+        public bool FieldIsEnabled(int id)
+        {
+            // Ids outside 1..45 give false, so an unknown field number counts as not enabled
+            // rather than raising an error.
+            switch (id)
+            {
+                case 1:
+                    return row.field_isenabled1;
+                case 2:
+                    return row.field_isenabled2;
+                case 3:
+                    return row.field_isenabled3;
+                case 4:
+                    return row.field_isenabled4;
+                case 5:
+                    return row.field_isenabled5;
+                case 6:
+                    return row.field_isenabled6;
+                case 7:
+                    return row.field_isenabled7;
+                case 8:
+                    return row.field_isenabled8;
+                case 9:
+                    return row.field_isenabled9;
+                case 10:
+                    return row.field_isenabled10;
+
+                case 11:
+                    return row.field_isenabled11;
+                case 12:
+                    return row.field_isenabled12;
+                case 13:
+                    return row.field_isenabled13;
+                case 14:
+                    return row.field_isenabled14;
+                case 15:
+                    return row.field_isenabled15;
+                case 16:
+                    return row.field_isenabled16;
+                case 17:
+                    return row.field_isenabled17;
+                case 18:
+                    return row.field_isenabled18;
+                case 19:
+                    return row.field_isenabled19;
+                case 20:
+                    return row.field_isenabled20;
+
+                case 21:
+                    return row.field_isenabled21;
+                case 22:
+                    return row.field_isenabled22;
+                case 23:
+                    return row.field_isenabled23;
+                case 24:
+                    return row.field_isenabled24;
+                case 25:
+                    return row.field_isenabled25;
+                case 26:
+                    return row.field_isenabled26;
+                case 27:
+                    return row.field_isenabled27;
+                case 28:
+                    return row.field_isenabled28;
+                case 29:
+                    return row.field_isenabled29;
+                case 30:
+                    return row.field_isenabled30;
+
+                case 31:
+                    return row.field_isenabled31;
+                case 32:
+                    return row.field_isenabled32;
+                case 33:
+                    return row.field_isenabled33;
+                case 34:
+                    return row.field_isenabled34;
+                case 35:
+                    return row.field_isenabled35;
+                case 36:
+                    return row.field_isenabled36;
+                case 37:
+                    return row.field_isenabled37;
+                case 38:
+                    return row.field_isenabled38;
+                case 39:
+                    return row.field_isenabled39;
+                case 40:
+                    return row.field_isenabled40;
+
+                case 41:
+                    return row.field_isenabled41;
+                case 42:
+                    return row.field_isenabled42;
+                case 43:
+                    return row.field_isenabled43;
+                case 44:
+                    return row.field_isenabled44;
+                case 45:
+                    return row.field_isenabled45;
+                default:
+                    return false;
+            }
+        }
+
+        //задать значение имени i-того поля
+        public void SetFieldName(int id, string name)
+        {
+            // The setters have no default branch. An id outside 1..45 writes nothing and raises no
+            // error, so a wrong number is lost silently. For example, SetFieldName(0, "a") and
+            // SetFieldName(46, "a") leave the row unchanged. Only the one column matching id is
+            // assigned, and the other 44 name columns keep their values.
+            switch (id)
+            {
+                case 1:
+                    row.field_name1 = name;
+                    break;
+                case 2:
+                    row.field_name2 = name;
+                    break;
+                case 3:
+                    row.field_name3 = name;
+                    break;
+                case 4:
+                    row.field_name4 = name;
+                    break;
+                case 5:
+                    row.field_name5 = name;
+                    break;
+                case 6:
+                    row.field_name6 = name;
+                    break;
+                case 7:
+                    row.field_name7 = name;
+                    break;
+                case 8:
+                    row.field_name8 = name;
+                    break;
+                case 9:
+                    row.field_name9 = name;
+                    break;
+                case 10:
+                    row.field_name10 = name;
+                    break;
+
+                case 11:
+                    row.field_name11 = name;
+                    break;
+                case 12:
+                    row.field_name12 = name;
+                    break;
+                case 13:
+                    row.field_name13 = name;
+                    break;
+                case 14:
+                    row.field_name14 = name;
+                    break;
+                case 15:
+                    row.field_name15 = name;
+                    break;
+                case 16:
+                    row.field_name16 = name;
+                    break;
+                case 17:
+                    row.field_name17 = name;
+                    break;
+                case 18:
+                    row.field_name18 = name;
+                    break;
+                case 19:
+                    row.field_name19 = name;
+                    break;
+                case 20:
+                    row.field_name20 = name;
+                    break;
+
+                case 21:
+                    row.field_name21 = name;
+                    break;
+                case 22:
+                    row.field_name22 = name;
+                    break;
+                case 23:
+                    row.field_name23 = name;
+                    break;
+                case 24:
+                    row.field_name24 = name;
+                    break;
+                case 25:
+                    row.field_name25 = name;
+                    break;
+                case 26:
+                    row.field_name26 = name;
+                    break;
+                case 27:
+                    row.field_name27 = name;
+                    break;
+                case 28:
+                    row.field_name28 = name;
+                    break;
+                case 29:
+                    row.field_name29 = name;
+                    break;
+                case 30:
+                    row.field_name30 = name;
+                    break;
+
+                case 31:
+                    row.field_name31 = name;
+                    break;
+                case 32:
+                    row.field_name32 = name;
+                    break;
+                case 33:
+                    row.field_name33 = name;
+                    break;
+                case 34:
+                    row.field_name34 = name;
+                    break;
+                case 35:
+                    row.field_name35 = name;
+                    break;
+                case 36:
+                    row.field_name36 = name;
+                    break;
+                case 37:
+                    row.field_name37 = name;
+                    break;
+                case 38:
+                    row.field_name38 = name;
+                    break;
+                case 39:
+                    row.field_name39 = name;
+                    break;
+                case 40:
+                    row.field_name40 = name;
+                    break;
+
+                case 41:
+                    row.field_name41 = name;
+                    break;
+                case 42:
+                    row.field_name42 = name;
+                    break;
+                case 43:
+                    row.field_name43 = name;
+                    break;
+                case 44:
+                    row.field_name44 = name;
+                    break;
+                case 45:
+                    row.field_name45 = name;
+                    break;
+            }
+        }
+
+        //задать признак заполнения длинным текстом i-того поля
+        public void SetFieldIsLong(int id, bool name)
+        {
+            // The flag value arrives in the parameter called name. It follows the same rules as
+            // SetFieldName: only the column for this id changes, and ids outside 1..45 are ignored
+            // without error. The field's name, list flag and enabled flag are left untouched.
+            switch (id)
+            {
+                case 1:
+                    row.field_islong1 = name;
+                    break;
+                case 2:
+                    row.field_islong2 = name;
+                    break;
+                case 3:
+                    row.field_islong3 = name;
+                    break;
+                case 4:
+                    row.field_islong4 = name;
+                    break;
+                case 5:
+                    row.field_islong5 = name;
+                    break;
+                case 6:
+                    row.field_islong6 = name;
+                    break;
+                case 7:
+                    row.field_islong7 = name;
+                    break;
+                case 8:
+                    row.field_islong8 = name;
+                    break;
+                case 9:
+                    row.field_islong9 = name;
+                    break;
+                case 10:
+                    row.field_islong10 = name;
+                    break;
+
+                case 11:
+                    row.field_islong11 = name;
+                    break;
+                case 12:
+                    row.field_islong12 = name;
+                    break;
+                case 13:
+                    row.field_islong13 = name;
+                    break;
+                case 14:
+                    row.field_islong14 = name;
+                    break;
+                case 15:
+                    row.field_islong15 = name;
+                    break;
+                case 16:
+                    row.field_islong16 = name;
+                    break;
+                case 17:
+                    row.field_islong17 = name;
+                    break;
+                case 18:
+                    row.field_islong18 = name;
+                    break;
+                case 19:
+                    row.field_islong19 = name;
+                    break;
+                case 20:
+                    row.field_islong20 = name;
+                    break;
+
+                case 21:
+                    row.field_islong21 = name;
+                    break;
+                case 22:
+                    row.field_islong22 = name;
+                    break;
+                case 23:
+                    row.field_islong23 = name;
+                    break;
+                case 24:
+                    row.field_islong24 = name;
+                    break;
+                case 25:
+                    row.field_islong25 = name;
+                    break;
+                case 26:
+                    row.field_islong26 = name;
+                    break;
+                case 27:
+                    row.field_islong27 = name;
+                    break;
+                case 28:
+                    row.field_islong28 = name;
+                    break;
+                case 29:
+                    row.field_islong29 = name;
+                    break;
+                case 30:
+                    row.field_islong30 = name;
+                    break;
+
+                case 31:
+                    row.field_islong31 = name;
+                    break;
+                case 32:
+                    row.field_islong32 = name;
+                    break;
+                case 33:
+                    row.field_islong33 = name;
+                    break;
+                case 34:
+                    row.field_islong34 = name;
+                    break;
+                case 35:
+                    row.field_islong35 = name;
+                    break;
+                case 36:
+                    row.field_islong36 = name;
+                    break;
+                case 37:
+                    row.field_islong37 = name;
+                    break;
+                case 38:
+                    row.field_islong38 = name;
+                    break;
+                case 39:
+                    row.field_islong39 = name;
+                    break;
+                case 40:
+                    row.field_islong40 = name;
+                    break;
+
+                case 41:
+                    row.field_islong41 = name;
+                    break;
+                case 42:
+                    row.field_islong42 = name;
+                    break;
+                case 43:
+                    row.field_islong43 = name;
+                    break;
+                case 44:
+                    row.field_islong44 = name;
+                    break;
+                case 45:
+                    row.field_islong45 = name;
+                    break;
+            }
+        }
+
+        //задать признак заполнения списком i-того поля
+        public void SetFieldListName(int id, bool name)
+        {
+            // The flag value arrives in the parameter called name. Only field_listname for this id
+            // is assigned. Ids outside 1..45 are ignored, so SetFieldListName(50, true) changes
+            // nothing and reports nothing.
+            switch (id)
+            {
+                case 1:
+                    row.field_listname1 = name;
+                    break;
+                case 2:
+                    row.field_listname2 = name;
+                    break;
+                case 3:
+                    row.field_listname3 = name;
+                    break;
+                case 4:
+                    row.field_listname4 = name;
+                    break;
+                case 5:
+                    row.field_listname5 = name;
+                    break;
+                case 6:
+                    row.field_listname6 = name;
+                    break;
+                case 7:
+                    row.field_listname7 = name;
+                    break;
+                case 8:
+                    row.field_listname8 = name;
+                    break;
+                case 9:
+                    row.field_listname9 = name;
+                    break;
+                case 10:
+                    row.field_listname10 = name;
+                    break;
+
+                case 11:
+                    row.field_listname11 = name;
+                    break;
+                case 12:
+                    row.field_listname12 = name;
+                    break;
+                case 13:
+                    row.field_listname13 = name;
+                    break;
+                case 14:
+                    row.field_listname14 = name;
+                    break;
+                case 15:
+                    row.field_listname15 = name;
+                    break;
+                case 16:
+                    row.field_listname16 = name;
+                    break;
+                case 17:
+                    row.field_listname17 = name;
+                    break;
+                case 18:
+                    row.field_listname18 = name;
+                    break;
+                case 19:
+                    row.field_listname19 = name;
+                    break;
+                case 20:
+                    row.field_listname20 = name;
+                    break;
+
+                case 21:
+                    row.field_listname21 = name;
+                    break;
+                case 22:
+                    row.field_listname22 = name;
+                    break;
+                case 23:
+                    row.field_listname23 = name;
+                    break;
+                case 24:
+                    row.field_listname24 = name;
+                    break;
+                case 25:
+                    row.field_listname25 = name;
+                    break;
+                case 26:
+                    row.field_listname26 = name;
+                    break;
+                case 27:
+                    row.field_listname27 = name;
+                    break;
+                case 28:
+                    row.field_listname28 = name;
+                    break;
+                case 29:
+                    row.field_listname29 = name;
+                    break;
+                case 30:
+                    row.field_listname30 = name;
+                    break;
+
+                case 31:
+                    row.field_listname31 = name;
+                    break;
+                case 32:
+                    row.field_listname32 = name;
+                    break;
+                case 33:
+                    row.field_listname33 = name;
+                    break;
+                case 34:
+                    row.field_listname34 = name;
+                    break;
+                case 35:
+                    row.field_listname35 = name;
+                    break;
+                case 36:
+                    row.field_listname36 = name;
+                    break;
+                case 37:
+                    row.field_listname37 = name;
+                    break;
+                case 38:
+                    row.field_listname38 = name;
+                    break;
+                case 39:
+                    row.field_listname39 = name;
+                    break;
+                case 40:
+                    row.field_listname40 = name;
+                    break;
+
+                case 41:
+                    row.field_listname41 = name;
+                    break;
+                case 42:
+                    row.field_listname42 = name;
+                    break;
+                case 43:
+                    row.field_listname43 = name;
+                    break;
+                case 44:
+                    row.field_listname44 = name;
+                    break;
+                case 45:
+                    row.field_listname45 = name;
+                    break;
+            }
+        }
+
+        //задать признак включения i-того поля
+        public void SetFieldIsEnabled(int id, bool name)
+        {
+            // The flag value arrives in the parameter called name. Only the enabled flag for this
+            // id is changed, and the field's name and other flags stay as they were. Ids outside
+            // 1..45 are ignored, so SetFieldIsEnabled(46, true) has no effect.
+            switch (id)
+            {
+                case 1:
+                    row.field_isenabled1 = name;
+                    break;
+                case 2:
+                    row.field_isenabled2 = name;
+                    break;
+                case 3:
+                    row.field_isenabled3 = name;
+                    break;
+                case 4:
+                    row.field_isenabled4 = name;
+                    break;
+                case 5:
+                    row.field_isenabled5 = name;
+                    break;
+                case 6:
+                    row.field_isenabled6 = name;
+                    break;
+                case 7:
+                    row.field_isenabled7 = name;
+                    break;
+                case 8:
+                    row.field_isenabled8 = name;
+                    break;
+                case 9:
+                    row.field_isenabled9 = name;
+                    break;
+                case 10:
+                    row.field_isenabled10 = name;
+                    break;
+
+                case 11:
+                    row.field_isenabled11 = name;
+                    break;
+                case 12:
+                    row.field_isenabled12 = name;
+                    break;
+                case 13:
+                    row.field_isenabled13 = name;
+                    break;
+                case 14:
+                    row.field_isenabled14 = name;
+                    break;
+                case 15:
+                    row.field_isenabled15 = name;
+                    break;
+                case 16:
+                    row.field_isenabled16 = name;
+                    break;
+                case 17:
+                    row.field_isenabled17 = name;
+                    break;
+                case 18:
+                    row.field_isenabled18 = name;
+                    break;
+                case 19:
+                    row.field_isenabled19 = name;
+                    break;
+                case 20:
+                    row.field_isenabled20 = name;
+                    break;
+
+                case 21:
+                    row.field_isenabled21 = name;
+                    break;
+                case 22:
+                    row.field_isenabled22 = name;
+                    break;
+                case 23:
+                    row.field_isenabled23 = name;
+                    break;
+                case 24:
+                    row.field_isenabled24 = name;
+                    break;
+                case 25:
+                    row.field_isenabled25 = name;
+                    break;
+                case 26:
+                    row.field_isenabled26 = name;
+                    break;
+
+                case 27:
+                    row.field_isenabled27 = name;
+                    break;
+                case 28:
+                    row.field_isenabled28 = name;
+                    break;
+                case 29:
+                    row.field_isenabled29 = name;
+                    break;
+                case 30:
+                    row.field_isenabled30 = name;
+                    break;
+
+                case 31:
+                    row.field_isenabled31 = name;
+                    break;
+                case 32:
+                    row.field_isenabled32 = name;
+                    break;
+                case 33:
+                    row.field_isenabled33 = name;
+                    break;
+                case 34:
+                    row.field_isenabled34 = name;
+                    break;
+                case 35:
+                    row.field_isenabled35 = name;
+                    break;
+                case 36:
+                    row.field_isenabled36 = name;
+                    break;
+                case 37:
+                    row.field_isenabled37 = name;
+                    break;
+                case 38:
+                    row.field_isenabled38 = name;
+                    break;
+                case 39:
+                    row.field_isenabled39 = name;
+                    break;
+                case 40:
+                    row.field_isenabled40 = name;
+                    break;
+
+                case 41:
+                    row.field_isenabled41 = name;
+                    break;
+                case 42:
+                    row.field_isenabled42 = name;
+                    break;
+                case 43:
+                    row.field_isenabled43 = name;
+                    break;
+                case 44:
+                    row.field_isenabled44 = name;
+                    break;
+                case 45:
+                    row.field_isenabled45 = name;
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using Microsoft.Win32;
+using System.Windows.Forms;
+
+namespace MagicArticleRewriter
+{
+    public class MyRegistry
+    {
+        static String rkey = "Software\\MagicArticleRewriter\\MagicArticleRewriter\\1.0.0.0";
+
+        public static void SetValue(String param, Object value)
+        {
+            RegistryKey my_key;
+            my_key = Registry.CurrentUser.OpenSubKey(rkey, true);
+
+            if (my_key == null)
+                my_key = Registry.CurrentUser.CreateSubKey(rkey);
+
+            my_key.SetValue(param, value);
+
+        }
+        public static Object GetValue(String param)
+        {
+            RegistryKey my_key;
+
+            try
+            {
+                my_key = Registry.CurrentUser.OpenSubKey(rkey, true);
+
+                if (my_key == null)
+                    my_key = Registry.CurrentUser.CreateSubKey(rkey);
+                return my_key.GetValue(param);
+
+            }
+            catch (Exception s)
+            {
+                MessageBox.Show(s.Message);
+            }
+
+            return null;
+        }  
+    }
+}
