@@ -339,7 +339,7 @@ namespace NordaVan
         }
 
 
-        public void MarkIndexedLink(int p)
+        public void MarkIndexedLink(long p)
         {
             // Any exception is swallowed, so callers cannot tell whether the row was marked.
             try

@@ -399,7 +399,7 @@ namespace NordaVan
                 // released.
                 dr = cmd.ExecuteReader(CommandBehavior.SingleRow);
 
-                if (dr.HasRows)
+                if (dr.Read())
                 {
                     item = new SubmitItemRow();
 

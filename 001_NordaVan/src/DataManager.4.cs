@@ -349,7 +349,7 @@ namespace NordaVan
                 // LoginData this method builds.
                 DbDataReader reader = cmd.ExecuteReader(CommandBehavior.SingleRow);
 
-                if (reader.HasRows)
+                if (reader.Read())
                 {
                     LoginData ld = new LoginData();
                     // SQLite integers are returned as Int64, so the id columns are unboxed

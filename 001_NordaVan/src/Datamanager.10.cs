@@ -23,7 +23,7 @@ namespace NordaVan
             select.CommandText = "SELECT    item_status_id FROM            ItemStatus where  profile_id=" + _profile_id.ToString() + " and service_id=" + _service_id.ToString() + " and item_id=" + _submit_item_id.ToString();
             SQLiteDataReader reader = select.ExecuteReader(CommandBehavior.SingleRow);
 
-            if (reader.HasRows)
+            if (reader.Read())
             {
                 long _item_status_id = (long)reader["item_status_id"];
                 SQLiteCommand cmd = connection.CreateCommand();
@@ -87,7 +87,7 @@ namespace NordaVan
                 select.CommandText = "SELECT    item_status_id FROM            ItemStatus where  profile_id=" + _profile_id.ToString() + " and service_id=" + _service_id.ToString() + " and item_id=" + _submit_item_id.ToString();
                 reader = select.ExecuteReader(CommandBehavior.SingleRow);
 
-                if (reader.HasRows)
+                if (reader.Read())
                 {
                     long _item_status_id = (long)reader["item_status_id"];
                     SQLiteCommand cmd = connection.CreateCommand();
@@ -156,7 +156,7 @@ namespace NordaVan
                 select.CommandText = "SELECT    item_status_id FROM TaskItemStatus where task_id=" + _task_id.ToString() + " and service_id=" + _service_id.ToString() + " and item_id=" + _submit_item_id.ToString();
                 reader = select.ExecuteReader(CommandBehavior.SingleRow);
 
-                if (reader.HasRows)
+                if (reader.Read())
                 {
                     long _item_status_id = (long)reader["item_status_id"];
                     SQLiteCommand cmd = connection.CreateCommand();
@@ -299,7 +299,7 @@ namespace NordaVan
 
             select.CommandText = "SELECT    category_name FROM            ItemStatus where  profile_id=" + profile_id.ToString() + " and service_id=" + service_id.ToString() + " and item_id=" + submit_item_id.ToString();
             SQLiteDataReader reader = select.ExecuteReader(CommandBehavior.SingleRow);
-            if (reader.HasRows)
+            if (reader.Read())
             {
                 string str = ((reader["category_name"] == DBNull.Value) ? ("") : ((string)reader["category_name"]));
                 str=str.Trim();

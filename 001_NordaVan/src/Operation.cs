@@ -8,6 +8,7 @@ namespace NordaVan
     [DefaultProperty("Operation")]
     public class Operation
     {
+        public Operation() { }
         /// <summary>
         /// Copies all data fields and both flags but not subscribers; a null source keeps defaults,
         /// both flags true.

@@ -553,6 +553,9 @@ namespace NordaVan {
             public bool IsisplatformNull() { return this.IsNull("isplatform"); }
             public bool IsprNull() { return this.IsNull("pr"); }
             public bool IsusecategoriesNull() { return this.IsNull("usecategories"); }
+            public bool IsactemailNull() { return this.IsNull("actemail"); }
+            public bool IspasswordqNull() { return this.IsNull("passwordq"); }
+            public bool IsactlinkNull() { return this.IsNull("actlink"); }
         }
         public partial class OperationTypesRow : global::System.Data.DataRow {
             internal OperationTypesRow(global::System.Data.DataRowBuilder rb) : base(rb) { }

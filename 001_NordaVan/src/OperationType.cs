@@ -1,0 +1,8 @@
+namespace NordaVan
+{
+    public class OperationType
+    {
+        public long id;
+        public string name;
+    }
+}
