@@ -110,7 +110,6 @@ namespace NordaVan
                 {
                     if (prev_serv_id != c.service_id.ToString())
                     {
-                        prev_serv_id = c.service_id.ToString();
                         // Runs when service_id changes. An insert happens only if text has been
                         // gathered; on the first row prev_value is still empty, so nothing is
                         // written.
@@ -141,6 +140,7 @@ namespace NordaVan
                             }
 
                         }
+                        prev_serv_id = c.service_id.ToString();
                         // Cleared here so the next service's text does not carry values from the
                         // previous one.
                         prev_value = "";
@@ -153,6 +153,12 @@ namespace NordaVan
                     else
                         prev_value = prev_value + "\r\n" + c.value;
                 }
+                // The last service's text is written after the loop.
+                cmd = connection.CreateCommand();
+                cmd.CommandText = "INSERT INTO [CategoriesNew] (service_id,value) VALUES (@service_id,@value);";
+                cmd.Parameters.AddWithValue("@service_id", prev_serv_id);
+                cmd.Parameters.AddWithValue("@value", prev_value);
+                if (prev_value != "") cmd.ExecuteNonQuery();
 
 
                 // Empties the old Categories table once its values have been folded into

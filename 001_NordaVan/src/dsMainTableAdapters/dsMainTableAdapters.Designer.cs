@@ -110,24 +110,27 @@ namespace NordaVan.dsMainTableAdapters {
     }
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class GridTableAdapter : TableAdapterBase<dsMain.dbGridDataTable> {
-        protected override string SelectCommandText { get { return @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, i.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name
+        protected override string SelectCommandText { get { return @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, c.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name
 FROM Services s LEFT JOIN ItemStatus i ON i.service_id = s.service_id AND i.item_id = @p1 AND i.profile_id = @p2
+LEFT JOIN ItemStatus c ON c.service_id = s.service_id AND c.item_id = @p1 AND c.profile_id = -1
 LEFT JOIN Services p ON p.service_id = s.parent_id
 WHERE s.service_type_id = @p0 AND IFNULL(s.isplatform, 0) = 0 ORDER BY s.url"; } }
         public virtual int Fill(dsMain.dbGridDataTable dataTable, long service_type_id, long submit_item_id, long profile_id) {
             return this.FillBy(dataTable, this.SelectCommandText, service_type_id, submit_item_id, profile_id);
         }
         public virtual int Fill1(dsMain.dbGridDataTable dataTable, long service_type_id, long submit_item_id, long profile_id) {
-            return this.FillBy(dataTable, @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, i.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name
+            return this.FillBy(dataTable, @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, c.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name
 FROM Services s LEFT JOIN ItemStatus i ON i.service_id = s.service_id AND i.item_id = @p1 AND i.profile_id = @p2
+LEFT JOIN ItemStatus c ON c.service_id = s.service_id AND c.item_id = @p1 AND c.profile_id = -1
 LEFT JOIN Services p ON p.service_id = s.parent_id
 WHERE s.service_type_id = @p0 ORDER BY s.url", service_type_id, submit_item_id, profile_id);
         }
     }
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class dbGrid1TableAdapter : TableAdapterBase<dsMain.dbGrid1DataTable> {
-        protected override string SelectCommandText { get { return @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, i.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name
+        protected override string SelectCommandText { get { return @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, c.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name
 FROM Services s LEFT JOIN ItemStatus i ON i.service_id = s.service_id AND i.item_id = @p1 AND i.profile_id = @p2
+LEFT JOIN ItemStatus c ON c.service_id = s.service_id AND c.item_id = @p1 AND c.profile_id = -1
 LEFT JOIN Services p ON p.service_id = s.parent_id
 WHERE s.service_type_id = @p0 AND IFNULL(s.isplatform, 0) = 0 ORDER BY s.url"; } }
         public virtual int Fill(dsMain.dbGrid1DataTable dataTable, long service_type_id, long submit_item_id, long profile_id) {
@@ -136,8 +139,9 @@ WHERE s.service_type_id = @p0 AND IFNULL(s.isplatform, 0) = 0 ORDER BY s.url"; }
     }
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class SubmitStatusTableAdapter : TableAdapterBase<dsMain.SubmitStatusDataTable> {
-        protected override string SelectCommandText { get { return @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, i.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name, CAST(IFNULL(s.isplatform, 0) AS text) AS isplatform
+        protected override string SelectCommandText { get { return @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, c.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name, CAST(IFNULL(s.isplatform, 0) AS text) AS isplatform
 FROM Services s LEFT JOIN ItemStatus i ON i.service_id = s.service_id AND i.item_id = @p1 AND i.profile_id = @p2
+LEFT JOIN ItemStatus c ON c.service_id = s.service_id AND c.item_id = @p1 AND c.profile_id = -1
 LEFT JOIN Services p ON p.service_id = s.parent_id
 WHERE s.service_type_id = @p0 ORDER BY s.url"; } }
         public virtual int Fill(dsMain.SubmitStatusDataTable dataTable, long service_type_id, long submit_item_id, long profile_id) {
