@@ -339,6 +339,11 @@ namespace Tests
             dm.AddOperations(new Operation { operation_type_id = 1, service_id = sites[0], operation_order = 1, operation_name = "Navigate", operation_param = "http://a.example.org/join" });
             dm.AddOperations(new Operation { operation_type_id = 2, service_id = sites[0], operation_order = 1, operation_name = "Fill", operation_param = "title" });
             dm.AddCategories(sites[0], "Business\r\nHealth");
+            SubmitItemFields fields = dm.GetItemsFields(type);
+            fields.SetFieldName(1, "Title");
+            fields.SetFieldIsEnabled(1, true);
+            dm.SetSubmitItemFields(fields);
+            dm.Save();
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"))).FullName;
             dm.ExportService(sites[0], dir);
 
@@ -354,6 +359,31 @@ namespace Tests
             Assert.Equal(new[] { "Navigate" }, dm.GetServiceOperations(service.id, 1).Cast<Operation>().Select(o => o.operation_name).ToArray());
             Assert.Equal(new[] { "title" }, dm.GetServiceOperations(service.id, 2).Cast<Operation>().Select(o => o.operation_param).ToArray());
             Assert.Equal("Business\r\nHealth", dm.GetCategoriesList(service.id));
+            Assert.Equal("Title", dm.GetItemsFields(service.service_type_id).FieldName(1));
+        }
+
+        // A child service is exported without operations and imported under the parent of its
+        // parent's name, whose activation settings it takes where it has none.
+        [Fact]
+        public void AChildServiceIsImportedUnderItsParentByName()
+        {
+            Seed();
+            Service parent = dm.GetService(sites[0]);
+            parent.actemail = "#domain#";
+            dm.EditService(parent);
+            dm.Save();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"))).FullName;
+            dm.ExportService(sites[0], dir);
+            dm.ExportService(dm.AddService(new Service { service_type_id = type, url = "blog.a.example.org", parent_id = sites[0] }).service_id, dir);
+
+            dm = TestDatabase.Load();
+            dm.ImportService(dir + @"\" + "a.example.org.ms");
+            dm.ImportService(dir + @"\" + "blog.a.example.org.msc");
+            dm = TestDatabase.Reload(dm);
+
+            Service child = dm.GetServicebyName("blog.a.example.org");
+            Assert.Equal(dm.GetServicebyName("a.example.org").id, child.parent_id);
+            Assert.Equal("#domain#", child.actemail);
         }
 
         // ---- Job 15: random link lists ----

@@ -61,6 +61,9 @@ namespace Tests
             DataManager dm = TestDatabase.Load();
 
             Assert.Equal("Default", ((Project)Assert.Single(dm.GetProjectList())).name);
+            Scalar("delete from Projects");
+            dm = TestDatabase.Reload(dm);
+            Assert.Equal("Default", ((Project)Assert.Single(dm.GetProjectList())).name);
             Assert.Empty(new[] { "parent_id", "actemail", "usesocket", "pr", "isplatform", "sc_check" }.Except(Columns("Services")));
             Assert.Empty(new[] { "task_id", "indexneeded", "link_stype", "indexed" }.Except(Columns("LinkManager")));
             Assert.Contains("field_value45", Columns("Profiles"));
@@ -210,7 +213,9 @@ namespace Tests
             long type = Type(dm, "Blogs");
             long parent = Site(dm, type, "blog.example.org");
             long child = Site(dm, type, "me.blog.example.org", parent);
+            long domain = Site(dm, type, "www.own.example.net/blog", parent);
             dm.EditService(new Service { id = parent, service_type_id = type, url = "blog.example.org", actemail = "blog.example.org|mail.example.org", pr = "3" });
+            dm.EditService(new Service { id = domain, service_type_id = type, url = "www.own.example.net/blog", parent_id = parent, actemail = "#domain#" });
             dm.SetServiceUseCategories(parent, true);
             dm.SetChildSocket(parent, 1);
             dm = TestDatabase.Reload(dm);
@@ -221,11 +226,12 @@ namespace Tests
             Assert.Equal(child, dm.GetServicebyName("me.blog.example.org", type).id);
             Assert.Equal(parent, dm.GetServiceID("blog.example.org"));
             Assert.Equal(parent, dm.DeleteSrvicebyName("blog.example.org").service_id);
-            Assert.Equal("me.blog.example.org|", dm.GetChildAll(parent, type));
-            Assert.Equal(2, dm.GetSubmitServicesListDataTable(type).Rows.Count);
-            Assert.Equal(new[] { "blog.example.org", "me.blog.example.org" }, dm.GetServicesHashtable(type).Keys.Cast<string>().OrderBy(k => k).ToArray());
+            Assert.Equal("me.blog.example.org|\r\nwww.own.example.net/blog|", dm.GetChildAll(parent, type));
+            Assert.Equal(3, dm.GetSubmitServicesListDataTable(type).Rows.Count);
+            Assert.Equal(new[] { "blog.example.org", "me.blog.example.org", "own.example.net/blog" }, dm.GetServicesHashtable(type).Keys.Cast<string>().OrderBy(k => k).ToArray());
             Assert.Equal(type.ToString(), dm.GetServicesHashtable()[child.ToString()]);
-            Assert.Equal(parent, ((Service)dm.GetServicesForActivation()["mail.example.org"]).id);
+            Assert.Equal(new[] { "blog.example.org", "mail.example.org", "own.example.net" }, dm.GetServicesForActivation().Keys.Cast<string>().OrderBy(k => k).ToArray());
+            Assert.Equal(domain, ((Service)Assert.Single(dm.GetServicesForDomainActivation().Values.Cast<Service>())).id);
 
             Assert.True(dm.DeleteService(child));
             dm.Save();
@@ -307,8 +313,9 @@ namespace Tests
             Assert.Null(dm.GetCategoriesList(service));
         }
 
-        // Job 7: the CategoriesNew migration folds the rows of the old Categories table into one
-        // CRLF-joined value per service, drops duplicates and empties Categories. (LoadDB calls it
+        // Job 7: DeleteCategories removes a row of the old Categories table; the CategoriesNew
+        // migration folds the rest into one CRLF-joined value per service, drops duplicates and
+        // empties Categories. (LoadDB calls it
         // when CategoriesNew is missing, then shows a message box; the test calls it directly.)
         [Fact]
         public void NewCategoriesFoldsEachServicesCategoriesIntoOneRow()
@@ -318,7 +325,8 @@ namespace Tests
             long first = Site(dm, type, "one.example.org");
             long second = Site(dm, type, "two.example.org");
             Scalar("drop table CategoriesNew");
-            Scalar(string.Format("insert into Categories (service_id, value) values ({0}, 'Arts'), ({0}, 'Books'), ({0}, 'Arts'), ({1}, 'Cars')", first, second));
+            Scalar(string.Format("insert into Categories (service_id, value) values ({0}, 'Arts'), ({0}, 'Books'), ({0}, 'Arts'), ({1}, 'Cars'), ({1}, 'Dogs')", first, second));
+            Assert.True(dm.DeleteCategories((long)Scalar("select category_id from Categories where value = 'Dogs'")));
 
             typeof(DataManager).GetMethod("NewCategories", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dm, null);
 
@@ -539,6 +547,7 @@ namespace Tests
             Assert.All(ops, o => Assert.Equal(child, o.service_id));
             Assert.False(dm.DeleteService(parent));
             Assert.Equal("blog.example.org", ((DataRow)Assert.Single(dm.GetPlatformsDataTable(type).Rows.Cast<DataRow>()))[2]);
+            Assert.Equal(1, dm.GetPlatformsDataTable().Rows.Count);
         }
 
         // A profile's login and email for a service come from its login data first; a spun login

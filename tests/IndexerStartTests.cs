@@ -87,7 +87,9 @@ namespace Tests
             Assert.Equal("Status: Indexer is disabled", Field<LabelItem>(form, "lbStatus").Text);
 
             Process second = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Form1).Assembly.Location + "\"") { UseShellExecute = false });
-            Assert.True(second.WaitForExit(60000));
+            bool ended = second.WaitForExit(60000);
+            if (!ended) second.Kill();
+            Assert.True(ended);
             Assert.Equal(0, second.ExitCode);
             Assert.True(Pump(() => form.Visible));
         }

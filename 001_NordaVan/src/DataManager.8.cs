@@ -128,7 +128,7 @@ namespace NordaVan
 
                         o.anchor_text = r.anchor_text;
 
-                        if (r.Iscampaing_idNull())
+                        if (r.IschainedNull())
                             o.chained = 0;
                         else
                             o.chained = (int)r.chained;
@@ -200,7 +200,7 @@ namespace NordaVan
 
                     o.anchor_text = r.anchor_text;
 
-                    if (r.Iscampaing_idNull())
+                    if (r.IschainedNull())
                         o.chained = 0;
                     else
                         o.chained = (int)r.chained;

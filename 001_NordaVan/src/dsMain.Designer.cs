@@ -1186,6 +1186,7 @@ namespace NordaVan {
             public string anchor_text { get { return this.IsNull("anchor_text") ? null : (string)this["anchor_text"]; } set { this["anchor_text"] = value; } }
             public long chained { get { return this.IsNull("chained") ? default(long) : (long)this["chained"]; } set { this["chained"] = value; } }
             public bool Iscampaing_idNull() { return this.IsNull("campaing_id"); }
+            public bool IschainedNull() { return this.IsNull("chained"); }
             public bool Isparent_task_idNull() { return this.IsNull("parent_task_id"); }
             public void Setcampaing_idNull() { this["campaing_id"] = global::System.Convert.DBNull; }
             public void Setparent_task_idNull() { this["parent_task_id"] = global::System.Convert.DBNull; }
