@@ -342,11 +342,13 @@ namespace Tests
             SubmitItemFields fields = dm.GetItemsFields(type);
             fields.SetFieldName(1, "Title");
             fields.SetFieldIsEnabled(1, true);
+            fields.service_type = type;
             dm.SetSubmitItemFields(fields);
             dm.Save();
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"))).FullName;
             dm.ExportService(sites[0], dir);
 
+            dm.Close();
             dm = TestDatabase.Load();
             foreach (string name in new[] { "Register", "Submit", "User", "Activate" })
                 dm.AddOperationTypes(new OperationType { name = name });
@@ -376,6 +378,7 @@ namespace Tests
             dm.ExportService(sites[0], dir);
             dm.ExportService(dm.AddService(new Service { service_type_id = type, url = "blog.a.example.org", parent_id = sites[0] }).service_id, dir);
 
+            dm.Close();
             dm = TestDatabase.Load();
             dm.ImportService(dir + @"\" + "a.example.org.ms");
             dm.ImportService(dir + @"\" + "blog.a.example.org.msc");

@@ -315,8 +315,8 @@ namespace Tests
 
         // Job 7: DeleteCategories removes a row of the old Categories table; the CategoriesNew
         // migration folds the rest into one CRLF-joined value per service, drops duplicates and
-        // empties Categories. (LoadDB calls it
-        // when CategoriesNew is missing, then shows a message box; the test calls it directly.)
+        // empties Categories. (LoadDB runs the migration when CategoriesNew is missing, then shows
+        // a message box; the test calls it directly.)
         [Fact]
         public void NewCategoriesFoldsEachServicesCategoriesIntoOneRow()
         {

@@ -1,6 +1,7 @@
 // Stand-in for the DevComponents.DotNetBar control suite, which no package registry serves.
 // Only what 003_MSIndexer's Form1 sets or calls, written from it, on plain Windows Forms:
-// a Bar is a ToolStrip, its items are ToolStrip buttons, a group starts after a separator;
+// a Bar is a ToolStrip, its items are ToolStrip buttons, a label takes the width left on its bar,
+// a group starts after a separator;
 // the styling members are kept but change nothing.
 using System.ComponentModel;
 using System.Drawing;
