@@ -1,10 +1,8 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using Microsoft.Win32;
 using NordaVan;
 using Xunit;
@@ -133,6 +131,11 @@ namespace Tests
             DataRow row = dm.GetSchedulerDataTable(project).Rows.Cast<DataRow>().Single(r => (int)r["id"] == task.id);
             Assert.Equal(new object[] { "Submit", "3 sites due", task.start_date }, new[] { row["task_type"], row["status"], row["next_date"] });
             Assert.Equal("after 'Submit all articles' task completed", dm.GetSchedulerDataTableForm(project).Rows.Cast<DataRow>().Single(r => (int)r["id"] == child.id)["start_date_text"]);
+            long campaign = dm.AddCampaing(new Campaing { project_id = project, name = "Launch", url = "http://example.org/", keywords = "launch", anchor = "Launch", start_date = DateTime.Today, start_time = DateTime.Today }).campaing_id;
+            ScheduledTask inCampaign = NewTask(2, "Campaign task");
+            inCampaign.campaing_id = (int)campaign;
+            AddTask(inCampaign);
+            Assert.Equal(new object[] { "Campaign task" }, dm.GetSchedulerDataTableFormCampaign(project, campaign).Rows.Cast<DataRow>().Select(r => r["task_name"]).ToArray());
 
             SubmitItem si = new SubmitItem(type, item) { submittedurl = "http://a.example.org/p/1\r\nhttp://b.example.org/p/2\r\n" };
             dm.SaveSubmittedURLs(si, task.id);
@@ -143,7 +146,7 @@ namespace Tests
             dm.Save();
             dm = TestDatabase.Reload(dm);
             Assert.Null(dm.GetScheduledTask(child.id));
-            Assert.Single(dm.GetScheduledTaskList(project).Cast<ScheduledTask>());
+            Assert.Equal(2, dm.GetScheduledTaskList(project).Count);
         }
 
         // A chained child runs after its parent completed for the day, and keeps that when its
@@ -434,9 +437,9 @@ namespace Tests
         {
             ThroughStandIn(standIn =>
             {
-                Pinger pinger = new Pinger("http://rpc.pingomatic.com/", "http://a.example.org/post-1");
+                Pinger pinger = new Pinger("http://rpc.ping.example/RPC2", "http://a.example.org/post-1");
                 Assert.True(pinger.Execute());
-                Assert.Equal(new[] { "http://a.example.org/post-1" }, standIn.Received("rpc.pingomatic.com"));
+                Assert.Equal(new[] { "http://a.example.org/post-1" }, standIn.Received("rpc.ping.example"));
             });
         }
 
