@@ -1,7 +1,7 @@
 // Stand-in for the Chilkat HTTP component (ChilkatDotNet4), which no package registry serves.
 // Only the members that 003_MSIndexer calls are here, written from those callers: real requests
 // through HttpWebRequest, by the proxy named in ProxyDomain/ProxyPort or else the default proxy
-// (which Mono takes from http_proxy). As in the real component, a failed request or an answer
+// (which Mono takes from http_proxy). As its callers read it, a failed request or an answer
 // of status 400 and above gives null, and LastErrorText tells why.
 using System;
 using System.Collections.Generic;
