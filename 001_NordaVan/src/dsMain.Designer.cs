@@ -307,6 +307,8 @@ namespace NordaVan {
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new LoginDataRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(LoginDataRow); }
         }
+        // AddSubmitItemsFieldsRow's caller (DataManager.GetItemsFields) passes one value more than the
+        // 180 field columns; it lands in description, which the database does not hold.
         [global::System.Serializable]
         public partial class SubmitItemsFieldsDataTable : global::System.Data.TypedTableBase<SubmitItemsFieldsRow> {
             public SubmitItemsFieldsDataTable() {
