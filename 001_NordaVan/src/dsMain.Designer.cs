@@ -709,6 +709,66 @@ namespace NordaVan {
             public bool field_isenabled44 { get { return this.IsNull("field_isenabled44") ? default(bool) : (bool)this["field_isenabled44"]; } set { this["field_isenabled44"] = value; } }
             public bool field_isenabled45 { get { return this.IsNull("field_isenabled45") ? default(bool) : (bool)this["field_isenabled45"]; } set { this["field_isenabled45"] = value; } }
         }
+        // The 45 field values that a profile and a submit item share.
+        public abstract class FieldValuesRow : global::System.Data.DataRow {
+            protected FieldValuesRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
+            public string field_value1 { get { return this.IsNull("field_value1") ? null : (string)this["field_value1"]; } set { this["field_value1"] = value; } }
+            public string field_value2 { get { return this.IsNull("field_value2") ? null : (string)this["field_value2"]; } set { this["field_value2"] = value; } }
+            public string field_value3 { get { return this.IsNull("field_value3") ? null : (string)this["field_value3"]; } set { this["field_value3"] = value; } }
+            public string field_value4 { get { return this.IsNull("field_value4") ? null : (string)this["field_value4"]; } set { this["field_value4"] = value; } }
+            public string field_value5 { get { return this.IsNull("field_value5") ? null : (string)this["field_value5"]; } set { this["field_value5"] = value; } }
+            public string field_value6 { get { return this.IsNull("field_value6") ? null : (string)this["field_value6"]; } set { this["field_value6"] = value; } }
+            public string field_value7 { get { return this.IsNull("field_value7") ? null : (string)this["field_value7"]; } set { this["field_value7"] = value; } }
+            public string field_value8 { get { return this.IsNull("field_value8") ? null : (string)this["field_value8"]; } set { this["field_value8"] = value; } }
+            public string field_value9 { get { return this.IsNull("field_value9") ? null : (string)this["field_value9"]; } set { this["field_value9"] = value; } }
+            public string field_value10 { get { return this.IsNull("field_value10") ? null : (string)this["field_value10"]; } set { this["field_value10"] = value; } }
+            public string field_value11 { get { return this.IsNull("field_value11") ? null : (string)this["field_value11"]; } set { this["field_value11"] = value; } }
+            public string field_value12 { get { return this.IsNull("field_value12") ? null : (string)this["field_value12"]; } set { this["field_value12"] = value; } }
+            public string field_value13 { get { return this.IsNull("field_value13") ? null : (string)this["field_value13"]; } set { this["field_value13"] = value; } }
+            public string field_value14 { get { return this.IsNull("field_value14") ? null : (string)this["field_value14"]; } set { this["field_value14"] = value; } }
+            public string field_value15 { get { return this.IsNull("field_value15") ? null : (string)this["field_value15"]; } set { this["field_value15"] = value; } }
+            public string field_value16 { get { return this.IsNull("field_value16") ? null : (string)this["field_value16"]; } set { this["field_value16"] = value; } }
+            public string field_value17 { get { return this.IsNull("field_value17") ? null : (string)this["field_value17"]; } set { this["field_value17"] = value; } }
+            public string field_value18 { get { return this.IsNull("field_value18") ? null : (string)this["field_value18"]; } set { this["field_value18"] = value; } }
+            public string field_value19 { get { return this.IsNull("field_value19") ? null : (string)this["field_value19"]; } set { this["field_value19"] = value; } }
+            public string field_value20 { get { return this.IsNull("field_value20") ? null : (string)this["field_value20"]; } set { this["field_value20"] = value; } }
+            public string field_value21 { get { return this.IsNull("field_value21") ? null : (string)this["field_value21"]; } set { this["field_value21"] = value; } }
+            public string field_value22 { get { return this.IsNull("field_value22") ? null : (string)this["field_value22"]; } set { this["field_value22"] = value; } }
+            public string field_value23 { get { return this.IsNull("field_value23") ? null : (string)this["field_value23"]; } set { this["field_value23"] = value; } }
+            public string field_value24 { get { return this.IsNull("field_value24") ? null : (string)this["field_value24"]; } set { this["field_value24"] = value; } }
+            public string field_value25 { get { return this.IsNull("field_value25") ? null : (string)this["field_value25"]; } set { this["field_value25"] = value; } }
+            public string field_value26 { get { return this.IsNull("field_value26") ? null : (string)this["field_value26"]; } set { this["field_value26"] = value; } }
+            public string field_value27 { get { return this.IsNull("field_value27") ? null : (string)this["field_value27"]; } set { this["field_value27"] = value; } }
+            public string field_value28 { get { return this.IsNull("field_value28") ? null : (string)this["field_value28"]; } set { this["field_value28"] = value; } }
+            public string field_value29 { get { return this.IsNull("field_value29") ? null : (string)this["field_value29"]; } set { this["field_value29"] = value; } }
+            public string field_value30 { get { return this.IsNull("field_value30") ? null : (string)this["field_value30"]; } set { this["field_value30"] = value; } }
+            public string field_value31 { get { return this.IsNull("field_value31") ? null : (string)this["field_value31"]; } set { this["field_value31"] = value; } }
+            public string field_value32 { get { return this.IsNull("field_value32") ? null : (string)this["field_value32"]; } set { this["field_value32"] = value; } }
+            public string field_value33 { get { return this.IsNull("field_value33") ? null : (string)this["field_value33"]; } set { this["field_value33"] = value; } }
+            public string field_value34 { get { return this.IsNull("field_value34") ? null : (string)this["field_value34"]; } set { this["field_value34"] = value; } }
+            public string field_value35 { get { return this.IsNull("field_value35") ? null : (string)this["field_value35"]; } set { this["field_value35"] = value; } }
+            public string field_value36 { get { return this.IsNull("field_value36") ? null : (string)this["field_value36"]; } set { this["field_value36"] = value; } }
+            public string field_value37 { get { return this.IsNull("field_value37") ? null : (string)this["field_value37"]; } set { this["field_value37"] = value; } }
+            public string field_value38 { get { return this.IsNull("field_value38") ? null : (string)this["field_value38"]; } set { this["field_value38"] = value; } }
+            public string field_value39 { get { return this.IsNull("field_value39") ? null : (string)this["field_value39"]; } set { this["field_value39"] = value; } }
+            public string field_value40 { get { return this.IsNull("field_value40") ? null : (string)this["field_value40"]; } set { this["field_value40"] = value; } }
+            public string field_value41 { get { return this.IsNull("field_value41") ? null : (string)this["field_value41"]; } set { this["field_value41"] = value; } }
+            public string field_value42 { get { return this.IsNull("field_value42") ? null : (string)this["field_value42"]; } set { this["field_value42"] = value; } }
+            public string field_value43 { get { return this.IsNull("field_value43") ? null : (string)this["field_value43"]; } set { this["field_value43"] = value; } }
+            public string field_value44 { get { return this.IsNull("field_value44") ? null : (string)this["field_value44"]; } set { this["field_value44"] = value; } }
+            public string field_value45 { get { return this.IsNull("field_value45") ? null : (string)this["field_value45"]; } set { this["field_value45"] = value; } }
+        }
+        // The service columns of the status grids.
+        public abstract class ServiceGridRow : global::System.Data.DataRow {
+            protected ServiceGridRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
+            public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
+            public string service_name { get { return this.IsNull("service_name") ? null : (string)this["service_name"]; } set { this["service_name"] = value; } }
+            public string status { get { return this.IsNull("status") ? null : (string)this["status"]; } set { this["status"] = value; } }
+            public string last_message { get { return this.IsNull("last_message") ? null : (string)this["last_message"]; } set { this["last_message"] = value; } }
+            public string category_name { get { return this.IsNull("category_name") ? null : (string)this["category_name"]; } set { this["category_name"] = value; } }
+            public long parent_id { get { return this.IsNull("parent_id") ? default(long) : (long)this["parent_id"]; } set { this["parent_id"] = value; } }
+            public string parent_name { get { return this.IsNull("parent_name") ? null : (string)this["parent_name"]; } set { this["parent_name"] = value; } }
+        }
         public partial class ProjectsRow : global::System.Data.DataRow {
             internal ProjectsRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
             public long project_id { get { return this.IsNull("project_id") ? default(long) : (long)this["project_id"]; } set { this["project_id"] = value; } }
@@ -783,7 +843,7 @@ namespace NordaVan {
             public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
             public string value { get { return this.IsNull("value") ? null : (string)this["value"]; } set { this["value"] = value; } }
         }
-        public partial class ProfilesRow : global::System.Data.DataRow {
+        public partial class ProfilesRow : FieldValuesRow {
             internal ProfilesRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
             public long profile_id { get { return this.IsNull("profile_id") ? default(long) : (long)this["profile_id"]; } set { this["profile_id"] = value; } }
             public string profile_name { get { return this.IsNull("profile_name") ? null : (string)this["profile_name"]; } set { this["profile_name"] = value; } }
@@ -794,57 +854,12 @@ namespace NordaVan {
             public string mailbox_port { get { return this.IsNull("mailbox_port") ? null : (string)this["mailbox_port"]; } set { this["mailbox_port"] = value; } }
             public string mailbox_inbox { get { return this.IsNull("mailbox_inbox") ? null : (string)this["mailbox_inbox"]; } set { this["mailbox_inbox"] = value; } }
             public string mailbox_spam { get { return this.IsNull("mailbox_spam") ? null : (string)this["mailbox_spam"]; } set { this["mailbox_spam"] = value; } }
-            public string field_value1 { get { return this.IsNull("field_value1") ? null : (string)this["field_value1"]; } set { this["field_value1"] = value; } }
-            public string field_value2 { get { return this.IsNull("field_value2") ? null : (string)this["field_value2"]; } set { this["field_value2"] = value; } }
-            public string field_value3 { get { return this.IsNull("field_value3") ? null : (string)this["field_value3"]; } set { this["field_value3"] = value; } }
-            public string field_value4 { get { return this.IsNull("field_value4") ? null : (string)this["field_value4"]; } set { this["field_value4"] = value; } }
-            public string field_value5 { get { return this.IsNull("field_value5") ? null : (string)this["field_value5"]; } set { this["field_value5"] = value; } }
-            public string field_value6 { get { return this.IsNull("field_value6") ? null : (string)this["field_value6"]; } set { this["field_value6"] = value; } }
-            public string field_value7 { get { return this.IsNull("field_value7") ? null : (string)this["field_value7"]; } set { this["field_value7"] = value; } }
-            public string field_value8 { get { return this.IsNull("field_value8") ? null : (string)this["field_value8"]; } set { this["field_value8"] = value; } }
-            public string field_value9 { get { return this.IsNull("field_value9") ? null : (string)this["field_value9"]; } set { this["field_value9"] = value; } }
-            public string field_value10 { get { return this.IsNull("field_value10") ? null : (string)this["field_value10"]; } set { this["field_value10"] = value; } }
-            public string field_value11 { get { return this.IsNull("field_value11") ? null : (string)this["field_value11"]; } set { this["field_value11"] = value; } }
-            public string field_value12 { get { return this.IsNull("field_value12") ? null : (string)this["field_value12"]; } set { this["field_value12"] = value; } }
-            public string field_value13 { get { return this.IsNull("field_value13") ? null : (string)this["field_value13"]; } set { this["field_value13"] = value; } }
-            public string field_value14 { get { return this.IsNull("field_value14") ? null : (string)this["field_value14"]; } set { this["field_value14"] = value; } }
-            public string field_value15 { get { return this.IsNull("field_value15") ? null : (string)this["field_value15"]; } set { this["field_value15"] = value; } }
             public string login { get { return this.IsNull("login") ? null : (string)this["login"]; } set { this["login"] = value; } }
             public string email { get { return this.IsNull("email") ? null : (string)this["email"]; } set { this["email"] = value; } }
             public string password { get { return this.IsNull("password") ? null : (string)this["password"]; } set { this["password"] = value; } }
             public string sitepage { get { return this.IsNull("sitepage") ? null : (string)this["sitepage"]; } set { this["sitepage"] = value; } }
             public string firstname { get { return this.IsNull("firstname") ? null : (string)this["firstname"]; } set { this["firstname"] = value; } }
             public string lastname { get { return this.IsNull("lastname") ? null : (string)this["lastname"]; } set { this["lastname"] = value; } }
-            public string field_value37 { get { return this.IsNull("field_value37") ? null : (string)this["field_value37"]; } set { this["field_value37"] = value; } }
-            public string field_value38 { get { return this.IsNull("field_value38") ? null : (string)this["field_value38"]; } set { this["field_value38"] = value; } }
-            public string field_value39 { get { return this.IsNull("field_value39") ? null : (string)this["field_value39"]; } set { this["field_value39"] = value; } }
-            public string field_value40 { get { return this.IsNull("field_value40") ? null : (string)this["field_value40"]; } set { this["field_value40"] = value; } }
-            public string field_value16 { get { return this.IsNull("field_value16") ? null : (string)this["field_value16"]; } set { this["field_value16"] = value; } }
-            public string field_value17 { get { return this.IsNull("field_value17") ? null : (string)this["field_value17"]; } set { this["field_value17"] = value; } }
-            public string field_value18 { get { return this.IsNull("field_value18") ? null : (string)this["field_value18"]; } set { this["field_value18"] = value; } }
-            public string field_value19 { get { return this.IsNull("field_value19") ? null : (string)this["field_value19"]; } set { this["field_value19"] = value; } }
-            public string field_value20 { get { return this.IsNull("field_value20") ? null : (string)this["field_value20"]; } set { this["field_value20"] = value; } }
-            public string field_value21 { get { return this.IsNull("field_value21") ? null : (string)this["field_value21"]; } set { this["field_value21"] = value; } }
-            public string field_value22 { get { return this.IsNull("field_value22") ? null : (string)this["field_value22"]; } set { this["field_value22"] = value; } }
-            public string field_value23 { get { return this.IsNull("field_value23") ? null : (string)this["field_value23"]; } set { this["field_value23"] = value; } }
-            public string field_value24 { get { return this.IsNull("field_value24") ? null : (string)this["field_value24"]; } set { this["field_value24"] = value; } }
-            public string field_value25 { get { return this.IsNull("field_value25") ? null : (string)this["field_value25"]; } set { this["field_value25"] = value; } }
-            public string field_value26 { get { return this.IsNull("field_value26") ? null : (string)this["field_value26"]; } set { this["field_value26"] = value; } }
-            public string field_value27 { get { return this.IsNull("field_value27") ? null : (string)this["field_value27"]; } set { this["field_value27"] = value; } }
-            public string field_value28 { get { return this.IsNull("field_value28") ? null : (string)this["field_value28"]; } set { this["field_value28"] = value; } }
-            public string field_value29 { get { return this.IsNull("field_value29") ? null : (string)this["field_value29"]; } set { this["field_value29"] = value; } }
-            public string field_value30 { get { return this.IsNull("field_value30") ? null : (string)this["field_value30"]; } set { this["field_value30"] = value; } }
-            public string field_value31 { get { return this.IsNull("field_value31") ? null : (string)this["field_value31"]; } set { this["field_value31"] = value; } }
-            public string field_value32 { get { return this.IsNull("field_value32") ? null : (string)this["field_value32"]; } set { this["field_value32"] = value; } }
-            public string field_value33 { get { return this.IsNull("field_value33") ? null : (string)this["field_value33"]; } set { this["field_value33"] = value; } }
-            public string field_value34 { get { return this.IsNull("field_value34") ? null : (string)this["field_value34"]; } set { this["field_value34"] = value; } }
-            public string field_value35 { get { return this.IsNull("field_value35") ? null : (string)this["field_value35"]; } set { this["field_value35"] = value; } }
-            public string field_value36 { get { return this.IsNull("field_value36") ? null : (string)this["field_value36"]; } set { this["field_value36"] = value; } }
-            public string field_value41 { get { return this.IsNull("field_value41") ? null : (string)this["field_value41"]; } set { this["field_value41"] = value; } }
-            public string field_value42 { get { return this.IsNull("field_value42") ? null : (string)this["field_value42"]; } set { this["field_value42"] = value; } }
-            public string field_value43 { get { return this.IsNull("field_value43") ? null : (string)this["field_value43"]; } set { this["field_value43"] = value; } }
-            public string field_value44 { get { return this.IsNull("field_value44") ? null : (string)this["field_value44"]; } set { this["field_value44"] = value; } }
-            public string field_value45 { get { return this.IsNull("field_value45") ? null : (string)this["field_value45"]; } set { this["field_value45"] = value; } }
             public long project_id { get { return this.IsNull("project_id") ? default(long) : (long)this["project_id"]; } set { this["project_id"] = value; } }
             public string desctr { get { return this.IsNull("desctr") ? null : (string)this["desctr"]; } set { this["desctr"] = value; } }
             public bool Isfield_value45Null() { return this.IsNull("field_value45"); }
@@ -871,55 +886,10 @@ namespace NordaVan {
             public long service_type { get { return this.IsNull("service_type") ? default(long) : (long)this["service_type"]; } set { this["service_type"] = value; } }
             public string description { get { return this.IsNull("description") ? null : (string)this["description"]; } set { this["description"] = value; } }
         }
-        public partial class SubmitItemRow : global::System.Data.DataRow {
+        public partial class SubmitItemRow : FieldValuesRow {
             internal SubmitItemRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
             public long id { get { return this.IsNull("id") ? default(long) : (long)this["id"]; } set { this["id"] = value; } }
             public long service_type { get { return this.IsNull("service_type") ? default(long) : (long)this["service_type"]; } set { this["service_type"] = value; } }
-            public string field_value1 { get { return this.IsNull("field_value1") ? null : (string)this["field_value1"]; } set { this["field_value1"] = value; } }
-            public string field_value2 { get { return this.IsNull("field_value2") ? null : (string)this["field_value2"]; } set { this["field_value2"] = value; } }
-            public string field_value3 { get { return this.IsNull("field_value3") ? null : (string)this["field_value3"]; } set { this["field_value3"] = value; } }
-            public string field_value4 { get { return this.IsNull("field_value4") ? null : (string)this["field_value4"]; } set { this["field_value4"] = value; } }
-            public string field_value5 { get { return this.IsNull("field_value5") ? null : (string)this["field_value5"]; } set { this["field_value5"] = value; } }
-            public string field_value6 { get { return this.IsNull("field_value6") ? null : (string)this["field_value6"]; } set { this["field_value6"] = value; } }
-            public string field_value7 { get { return this.IsNull("field_value7") ? null : (string)this["field_value7"]; } set { this["field_value7"] = value; } }
-            public string field_value8 { get { return this.IsNull("field_value8") ? null : (string)this["field_value8"]; } set { this["field_value8"] = value; } }
-            public string field_value9 { get { return this.IsNull("field_value9") ? null : (string)this["field_value9"]; } set { this["field_value9"] = value; } }
-            public string field_value10 { get { return this.IsNull("field_value10") ? null : (string)this["field_value10"]; } set { this["field_value10"] = value; } }
-            public string field_value11 { get { return this.IsNull("field_value11") ? null : (string)this["field_value11"]; } set { this["field_value11"] = value; } }
-            public string field_value12 { get { return this.IsNull("field_value12") ? null : (string)this["field_value12"]; } set { this["field_value12"] = value; } }
-            public string field_value13 { get { return this.IsNull("field_value13") ? null : (string)this["field_value13"]; } set { this["field_value13"] = value; } }
-            public string field_value14 { get { return this.IsNull("field_value14") ? null : (string)this["field_value14"]; } set { this["field_value14"] = value; } }
-            public string field_value15 { get { return this.IsNull("field_value15") ? null : (string)this["field_value15"]; } set { this["field_value15"] = value; } }
-            public string field_value16 { get { return this.IsNull("field_value16") ? null : (string)this["field_value16"]; } set { this["field_value16"] = value; } }
-            public string field_value17 { get { return this.IsNull("field_value17") ? null : (string)this["field_value17"]; } set { this["field_value17"] = value; } }
-            public string field_value18 { get { return this.IsNull("field_value18") ? null : (string)this["field_value18"]; } set { this["field_value18"] = value; } }
-            public string field_value19 { get { return this.IsNull("field_value19") ? null : (string)this["field_value19"]; } set { this["field_value19"] = value; } }
-            public string field_value20 { get { return this.IsNull("field_value20") ? null : (string)this["field_value20"]; } set { this["field_value20"] = value; } }
-            public string field_value21 { get { return this.IsNull("field_value21") ? null : (string)this["field_value21"]; } set { this["field_value21"] = value; } }
-            public string field_value22 { get { return this.IsNull("field_value22") ? null : (string)this["field_value22"]; } set { this["field_value22"] = value; } }
-            public string field_value23 { get { return this.IsNull("field_value23") ? null : (string)this["field_value23"]; } set { this["field_value23"] = value; } }
-            public string field_value24 { get { return this.IsNull("field_value24") ? null : (string)this["field_value24"]; } set { this["field_value24"] = value; } }
-            public string field_value25 { get { return this.IsNull("field_value25") ? null : (string)this["field_value25"]; } set { this["field_value25"] = value; } }
-            public string field_value26 { get { return this.IsNull("field_value26") ? null : (string)this["field_value26"]; } set { this["field_value26"] = value; } }
-            public string field_value27 { get { return this.IsNull("field_value27") ? null : (string)this["field_value27"]; } set { this["field_value27"] = value; } }
-            public string field_value28 { get { return this.IsNull("field_value28") ? null : (string)this["field_value28"]; } set { this["field_value28"] = value; } }
-            public string field_value29 { get { return this.IsNull("field_value29") ? null : (string)this["field_value29"]; } set { this["field_value29"] = value; } }
-            public string field_value30 { get { return this.IsNull("field_value30") ? null : (string)this["field_value30"]; } set { this["field_value30"] = value; } }
-            public string field_value31 { get { return this.IsNull("field_value31") ? null : (string)this["field_value31"]; } set { this["field_value31"] = value; } }
-            public string field_value32 { get { return this.IsNull("field_value32") ? null : (string)this["field_value32"]; } set { this["field_value32"] = value; } }
-            public string field_value33 { get { return this.IsNull("field_value33") ? null : (string)this["field_value33"]; } set { this["field_value33"] = value; } }
-            public string field_value34 { get { return this.IsNull("field_value34") ? null : (string)this["field_value34"]; } set { this["field_value34"] = value; } }
-            public string field_value35 { get { return this.IsNull("field_value35") ? null : (string)this["field_value35"]; } set { this["field_value35"] = value; } }
-            public string field_value36 { get { return this.IsNull("field_value36") ? null : (string)this["field_value36"]; } set { this["field_value36"] = value; } }
-            public string field_value37 { get { return this.IsNull("field_value37") ? null : (string)this["field_value37"]; } set { this["field_value37"] = value; } }
-            public string field_value38 { get { return this.IsNull("field_value38") ? null : (string)this["field_value38"]; } set { this["field_value38"] = value; } }
-            public string field_value39 { get { return this.IsNull("field_value39") ? null : (string)this["field_value39"]; } set { this["field_value39"] = value; } }
-            public string field_value40 { get { return this.IsNull("field_value40") ? null : (string)this["field_value40"]; } set { this["field_value40"] = value; } }
-            public string field_value41 { get { return this.IsNull("field_value41") ? null : (string)this["field_value41"]; } set { this["field_value41"] = value; } }
-            public string field_value42 { get { return this.IsNull("field_value42") ? null : (string)this["field_value42"]; } set { this["field_value42"] = value; } }
-            public string field_value43 { get { return this.IsNull("field_value43") ? null : (string)this["field_value43"]; } set { this["field_value43"] = value; } }
-            public string field_value44 { get { return this.IsNull("field_value44") ? null : (string)this["field_value44"]; } set { this["field_value44"] = value; } }
-            public string field_value45 { get { return this.IsNull("field_value45") ? null : (string)this["field_value45"]; } set { this["field_value45"] = value; } }
             public long project_id { get { return this.IsNull("project_id") ? default(long) : (long)this["project_id"]; } set { this["project_id"] = value; } }
         }
         public partial class ItemStatusRow : global::System.Data.DataRow {
@@ -1032,46 +1002,18 @@ namespace NordaVan {
             public string link_format { get { return this.IsNull("link_format") ? null : (string)this["link_format"]; } set { this["link_format"] = value; } }
             public string field_type { get { return this.IsNull("field_type") ? null : (string)this["field_type"]; } set { this["field_type"] = value; } }
         }
-        public partial class dbGridRow : global::System.Data.DataRow {
+        public partial class dbGridRow : ServiceGridRow {
             internal dbGridRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
-            public string service_name { get { return this.IsNull("service_name") ? null : (string)this["service_name"]; } set { this["service_name"] = value; } }
-            public string status { get { return this.IsNull("status") ? null : (string)this["status"]; } set { this["status"] = value; } }
-            public string last_message { get { return this.IsNull("last_message") ? null : (string)this["last_message"]; } set { this["last_message"] = value; } }
-            public string category_name { get { return this.IsNull("category_name") ? null : (string)this["category_name"]; } set { this["category_name"] = value; } }
-            public long parent_id { get { return this.IsNull("parent_id") ? default(long) : (long)this["parent_id"]; } set { this["parent_id"] = value; } }
-            public string parent_name { get { return this.IsNull("parent_name") ? null : (string)this["parent_name"]; } set { this["parent_name"] = value; } }
         }
-        public partial class dbGrid1Row : global::System.Data.DataRow {
+        public partial class dbGrid1Row : ServiceGridRow {
             internal dbGrid1Row(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
-            public string service_name { get { return this.IsNull("service_name") ? null : (string)this["service_name"]; } set { this["service_name"] = value; } }
-            public string status { get { return this.IsNull("status") ? null : (string)this["status"]; } set { this["status"] = value; } }
-            public string last_message { get { return this.IsNull("last_message") ? null : (string)this["last_message"]; } set { this["last_message"] = value; } }
-            public string category_name { get { return this.IsNull("category_name") ? null : (string)this["category_name"]; } set { this["category_name"] = value; } }
-            public long parent_id { get { return this.IsNull("parent_id") ? default(long) : (long)this["parent_id"]; } set { this["parent_id"] = value; } }
-            public string parent_name { get { return this.IsNull("parent_name") ? null : (string)this["parent_name"]; } set { this["parent_name"] = value; } }
         }
-        public partial class SubmitStatusRow : global::System.Data.DataRow {
+        public partial class SubmitStatusRow : ServiceGridRow {
             internal SubmitStatusRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
-            public string service_name { get { return this.IsNull("service_name") ? null : (string)this["service_name"]; } set { this["service_name"] = value; } }
-            public string status { get { return this.IsNull("status") ? null : (string)this["status"]; } set { this["status"] = value; } }
-            public string last_message { get { return this.IsNull("last_message") ? null : (string)this["last_message"]; } set { this["last_message"] = value; } }
-            public string category_name { get { return this.IsNull("category_name") ? null : (string)this["category_name"]; } set { this["category_name"] = value; } }
-            public long parent_id { get { return this.IsNull("parent_id") ? default(long) : (long)this["parent_id"]; } set { this["parent_id"] = value; } }
-            public string parent_name { get { return this.IsNull("parent_name") ? null : (string)this["parent_name"]; } set { this["parent_name"] = value; } }
             public string isplatform { get { return this.IsNull("isplatform") ? null : (string)this["isplatform"]; } set { this["isplatform"] = value; } }
         }
-        public partial class TaskSubmitStatusRow : global::System.Data.DataRow {
+        public partial class TaskSubmitStatusRow : ServiceGridRow {
             internal TaskSubmitStatusRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
-            public string service_name { get { return this.IsNull("service_name") ? null : (string)this["service_name"]; } set { this["service_name"] = value; } }
-            public string status { get { return this.IsNull("status") ? null : (string)this["status"]; } set { this["status"] = value; } }
-            public string last_message { get { return this.IsNull("last_message") ? null : (string)this["last_message"]; } set { this["last_message"] = value; } }
-            public string category_name { get { return this.IsNull("category_name") ? null : (string)this["category_name"]; } set { this["category_name"] = value; } }
-            public long parent_id { get { return this.IsNull("parent_id") ? default(long) : (long)this["parent_id"]; } set { this["parent_id"] = value; } }
-            public string parent_name { get { return this.IsNull("parent_name") ? null : (string)this["parent_name"]; } set { this["parent_name"] = value; } }
             public long profile_id { get { return this.IsNull("profile_id") ? default(long) : (long)this["profile_id"]; } set { this["profile_id"] = value; } }
             public global::System.DateTime dateadded { get { return this.IsNull("dateadded") ? default(global::System.DateTime) : (global::System.DateTime)this["dateadded"]; } set { this["dateadded"] = value; } }
         }
