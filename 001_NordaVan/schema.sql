@@ -1,6 +1,7 @@
 -- The database as it ships: the tables that DataManager.LoadDB takes as there, in their first
 -- form. LoadDB's schema steps add the later columns and the other tables (LinkManager, Projects,
--- RandLinks) on first start. The examples and tests make db.sqlite from this file where none exists.
+-- RandLinks) on first start. The README's install command makes db.sqlite from this file; the
+-- example does where none exists, and the tests replace it.
 CREATE TABLE ServiceType (service_type_id integer NOT NULL PRIMARY KEY AUTOINCREMENT, name text NOT NULL);
 CREATE TABLE Services (service_id integer NOT NULL PRIMARY KEY AUTOINCREMENT, service_type_id integer NOT NULL, url text, usecategories boolean);
 CREATE TABLE OperationTypes (operation_type_id integer NOT NULL PRIMARY KEY AUTOINCREMENT, name text NOT NULL);
@@ -14,10 +15,49 @@ CREATE TABLE SubmitItemsFields (service_type integer NOT NULL PRIMARY KEY, field
 CREATE TABLE SubmitItem (id integer NOT NULL PRIMARY KEY AUTOINCREMENT, service_type integer NOT NULL, field_value1 text, field_value2 text, field_value3 text, field_value4 text, field_value5 text, field_value6 text, field_value7 text, field_value8 text, field_value9 text, field_value10 text, field_value11 text, field_value12 text, field_value13 text, field_value14 text, field_value15 text);
 -- The one profile field layout (DataManager.GetProfileFields reads row 0).
 INSERT INTO Profile_fields (id) VALUES (0);
+-- The operation types that a service's operations are kept under (ExportService reads 1 to 4).
+INSERT INTO OperationTypes (operation_type_id, name) VALUES (1, 'Register'), (2, 'Submit'), (3, 'User'), (4, 'Activate');
 -- Tables that LoadDB creates in the same step that adds Scheduler.parent_task_id, which comes after
 -- the step that adds Campaing.checklinks: a database ships with that step done.
 CREATE TABLE Scheduler (id integer PRIMARY KEY AUTOINCREMENT NOT NULL, task_name text NOT NULL, start_date date NOT NULL, start_time time NOT NULL, Mo integer NOT NULL, Tu integer NOT NULL, We integer NOT NULL, Th integer NOT NULL, Fr integer NOT NULL, Sa integer NOT NULL, Su integer NOT NULL, quantity integer NOT NULL, submit_items text NOT NULL, enabled integer NOT NULL, service_type integer NOT NULL, profile_id integer NOT NULL, item_id integer NOT NULL, processor_mode integer NOT NULL, last_post timestamp, project_id integer NOT NULL, repeat integer DEFAULT 0, parent_task_id integer, campaing_id integer, anchor_text text, chained integer DEFAULT 0);
 CREATE TABLE FieldsLinkFormat (id integer NOT NULL PRIMARY KEY AUTOINCREMENT, field_name text NOT NULL, link_format text, field_type text);
+-- The default link formats that the same step inserts, as it inserts them.
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Article Title','','Title');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Article Summary','','Summary');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Article Resources Box','<a href="#link#">#anchor#</a>','Description');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Article Body with links','','Body');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Article Keywords','','Keywords');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Bookmark Title','','Title');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Bookmark URL','#link#','URL');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Bookmark Tags','','Keywords');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Bookmark Description','','Description');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Post Title','','Title');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Post Summary','','Summary');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Post Body','<a href="#link#">#anchor#</a>','Body');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Post Keywords','','Keywords');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('RSS Title','','Title');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('RSS Tags','','Keywords');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('RSS URL','#link#','URL');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Video Title','','Title');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Video Tags','','Keywords');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('Video Description','#link#','Description');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('PR Title','','Title');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('PR Summary','','Summary');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('PR Body','<a href="#link#">#anchor#</a>','Body');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('PR Keywords','','Keywords');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('WP Post Title','','Title');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('WP Post Summary','','Summary');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('WP Post Body','<a href="#link#">#anchor#</a>','Body');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('WP Post Keywords','','Keywords');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('MB Title','','Title');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('MB Post','#link#','Description');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('SN Title','','Title');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('SN Post','#link#','Description');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('EE Bio with links','[url=#link#]#anchor#[/url]','Description');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('EE URL','','URL');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('PDF Title','','Title');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('PDF Tags','','Keywords');
+INSERT INTO FieldsLinkFormat (field_name, link_format, field_type) VALUES ('PDF Description','','Description');
 CREATE TABLE Campaing (campaing_id integer NOT NULL PRIMARY KEY AUTOINCREMENT, name text NOT NULL, url text NOT NULL, keywords text NOT NULL, anchor text NOT NULL, start_date date, start_time time, spread integer, diagram blob, project_id integer NOT NULL, description text);
 CREATE TABLE TaskItemStatus (item_status_id integer NOT NULL PRIMARY KEY AUTOINCREMENT UNIQUE, profile_id integer NOT NULL, service_id integer NOT NULL, item_id integer NOT NULL, category_name text, status text, last_message text, task_id integer NOT NULL);
 CREATE UNIQUE INDEX ind_taskitemstatus ON TaskItemStatus (profile_id, service_id, item_id, task_id);

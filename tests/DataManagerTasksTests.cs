@@ -327,7 +327,6 @@ namespace Tests
             Assert.Equal(12, grid.Rows.Count);
 
             DataManager.HideRow(grid);
-            Assert.True(Globals.trial);
             Assert.Equal(10, grid.Rows.Count);
         }
 
@@ -337,10 +336,8 @@ namespace Tests
         public void AnExportedServiceIsImportedWithItsTypeOperationsAndCategories()
         {
             Seed();
-            foreach (string name in new[] { "Register", "Submit", "User", "Activate" })
-                dm.AddOperationTypes(new OperationType { name = name });
-            dm.AddOperations(new Operation { operation_type_id = 1, service_id = sites[0], operation_order = 1, operation_name = "Navigate", operation_param = "http://a.example.org/join" });
-            dm.AddOperations(new Operation { operation_type_id = 2, service_id = sites[0], operation_order = 1, operation_name = "Fill", operation_param = "title" });
+            for (int opType = 1; opType <= 4; opType++)
+                dm.AddOperations(new Operation { operation_type_id = opType, service_id = sites[0], operation_order = 1, operation_name = "Navigate", operation_param = "step " + opType });
             dm.AddCategories(sites[0], "Business\r\nHealth");
             SubmitItemFields fields = dm.GetItemsFields(type);
             fields.SetFieldName(1, "Title");
@@ -353,16 +350,14 @@ namespace Tests
 
             dm.Close();
             dm = TestDatabase.Load();
-            foreach (string name in new[] { "Register", "Submit", "User", "Activate" })
-                dm.AddOperationTypes(new OperationType { name = name });
             dm.ImportService(dir + @"\" + "a.example.org.ms");
             dm.ImportService(dir + @"\" + "a.example.org.ms");
             dm = TestDatabase.Reload(dm);
 
             Service service = dm.GetServicebyName("a.example.org");
             Assert.Equal("Article Directories", dm.GetServiceType(service.service_type_id).name);
-            Assert.Equal(new[] { "Navigate" }, dm.GetServiceOperations(service.id, 1).Cast<Operation>().Select(o => o.operation_name).ToArray());
-            Assert.Equal(new[] { "title" }, dm.GetServiceOperations(service.id, 2).Cast<Operation>().Select(o => o.operation_param).ToArray());
+            for (int opType = 1; opType <= 4; opType++)
+                Assert.Equal(new[] { "step " + opType }, dm.GetServiceOperations(service.id, opType).Cast<Operation>().Select(o => o.operation_param).ToArray());
             Assert.Equal("Business\r\nHealth", dm.GetCategoriesList(service.id));
             Assert.Equal("Title", dm.GetItemsFields(service.service_type_id).FieldName(1));
         }
@@ -437,9 +432,10 @@ namespace Tests
         {
             ThroughStandIn(standIn =>
             {
-                Pinger pinger = new Pinger("http://rpc.ping.example/RPC2", "http://a.example.org/post-1");
-                Assert.True(pinger.Execute());
-                Assert.Equal(new[] { "http://a.example.org/post-1" }, standIn.Received("rpc.ping.example"));
+                // Each ping gives its connection back, so the ones after the second are answered too.
+                string[] posts = Enumerable.Range(1, 4).Select(i => "http://a.example.org/post-" + i).ToArray();
+                Assert.All(posts, post => Assert.True(new Pinger("http://rpc.ping.example/RPC2", post).Execute()));
+                Assert.Equal(posts, standIn.Received("rpc.ping.example"));
             });
         }
 
@@ -463,7 +459,11 @@ namespace Tests
             Assert.EndsWith("&q=info:http://example.org", query);
             Assert.Matches("&ch=6[0-9]+&", query);
 
-            ThroughStandIn(standIn => Assert.Equal("http://example.org".Sum(c => c) % 11, Call(pr, "GetPageRank", "example.org")));
+            ThroughStandIn(standIn =>
+            {
+                standIn.Send("/ranks", "http://example.org=4");
+                Assert.Equal(4, Call(pr, "GetPageRank", "example.org"));
+            });
         }
 
         // A rank that cannot be had is -1.

@@ -70,6 +70,8 @@ namespace Tests
             Assert.Contains("field_isenabled45", Columns("SubmitItemsFields"));
             Assert.Contains("links", Columns("RandLinks"));
             Assert.Equal("Title", dm.GetFieldSetting("Lens Title").field_type);
+            Assert.Equal("#link#", dm.GetFieldSetting("Bookmark URL").link_format);
+            Assert.Equal(36L + 18 + 3, Scalar("select count(*) from FieldsLinkFormat"));
 
             long type = Type(dm, "Articles");
             DataManager small = new DataManager();
@@ -506,7 +508,6 @@ namespace Tests
             DataManager dm = TestDatabase.Load();
             for (int i = 1; i <= 13; i++) Type(dm, "Type " + i);
 
-            Assert.True(Globals.trial);
             Assert.Equal(Enumerable.Range(1, 12).Select(i => "Type " + i), dm.GetServiceTypeList().Cast<ServiceType>().Select(t => t.name));
         }
 

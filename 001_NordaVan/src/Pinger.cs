@@ -39,6 +39,7 @@ namespace NordaVan
                 Stream responseStream = response.GetResponseStream();
                 StreamReader myStreamReader = new StreamReader(responseStream, Encoding.UTF8);
                 string myString = myStreamReader.ReadToEnd();
+                response.Close();
 
                 XmlDocument doc = new XmlDocument();
                 // Stops any DTD or external entities named in the response from being fetched.

@@ -48,7 +48,8 @@ namespace NordaVan.dsDataTableAdapters {
                     this._commandCollection = new global::System.Data.IDbCommand[] {
                         Command("SELECT strftime('%Y-%m-%d %H:%M:%S', MIN(t.dateadded)) FROM TaskItemStatus t INNER JOIN Scheduler s ON s.id = t.task_id WHERE s.campaing_id = @p0"),
                         Command("SELECT strftime('%Y-%m-%d %H:%M:%S', MAX(t.dateadded)) FROM TaskItemStatus t INNER JOIN Scheduler s ON s.id = t.task_id WHERE s.campaing_id = @p0"),
-                        Command("SELECT COUNT(*) FROM ItemStatus WHERE item_id = @p0 AND status = '" + ProcessorState.Complete + "'") };
+                        Command("SELECT COUNT(*) FROM ItemStatus WHERE item_id = @p0 AND status = @p1") };
+                    this._commandCollection[2].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("@p1", ProcessorState.Complete));
                 }
                 return this._commandCollection;
             }

@@ -11,6 +11,7 @@
 //   POST /indexed   links the search engine knows, one a line
 //   POST /pages     pages that exist, one a line (every other page is gone: 404)
 //   POST /keys      right API keys, "host=key" a line (a service without one takes no key)
+//   POST /ranks     page ranks that the toolbar query answers, "url=rank" a line (others: no rank)
 //   POST /quota     how many links linkpipeline takes before it answers 1005
 //   GET  /received?host=H   the links that H received (pinged URLs for a ping endpoint)
 //   POST /reset     forgets all of the above
@@ -43,7 +44,7 @@ namespace StandInServer
 
         static readonly object sync = new object();
         static HashSet<string> indexed = new HashSet<string>(), pages = new HashSet<string>();
-        static Dictionary<string, string> keys = new Dictionary<string, string>();
+        static Dictionary<string, string> keys = new Dictionary<string, string>(), ranks = new Dictionary<string, string>();
         static Dictionary<string, List<string>> received = new Dictionary<string, List<string>>();
         static int quota = int.MaxValue;
         static int port;
@@ -162,7 +163,7 @@ namespace StandInServer
             return page + "<p>Your search - <b>" + HttpUtility.HtmlEncode(q) + "</b> - did not match any documents.</p></div></body></html>";
         }
 
-        // Rank 0..10 from the characters of the URL asked about.
+        // The rank that it was told for the URL asked about; none told: no rank, an empty answer.
         static string Rank(string q, ref int status, ref string type)
         {
             type = "text/plain";
@@ -171,10 +172,9 @@ namespace StandInServer
                 status = 400;
                 return "";
             }
-            int sum = 0;
-            foreach (char c in q.Substring(5))
-                sum += c;
-            return "Rank_1:1:" + (sum % 11) + "\n";
+            string rank;
+            lock (sync)
+                return ranks.TryGetValue(Normal(q.Substring(5)), out rank) ? "Rank_1:1:" + rank + "\n" : "";
         }
 
         static string Submit(string host, NameValueCollection form, ref string type)
@@ -253,6 +253,12 @@ namespace StandInServer
                     foreach (string l in lines)
                         keys[l.Substring(0, l.IndexOf('='))] = l.Substring(l.IndexOf('=') + 1);
                 }
+                else if (method == "POST" && path == "/ranks")
+                {
+                    ranks = new Dictionary<string, string>();
+                    foreach (string l in lines)
+                        ranks[Normal(l.Substring(0, l.LastIndexOf('=')))] = l.Substring(l.LastIndexOf('=') + 1);
+                }
                 else if (method == "POST" && path == "/quota")
                     quota = int.Parse(body.Trim());
                 else if (method == "POST" && path == "/reset")
@@ -260,6 +266,7 @@ namespace StandInServer
                     indexed.Clear();
                     pages.Clear();
                     keys.Clear();
+                    ranks.Clear();
                     received.Clear();
                     quota = int.MaxValue;
                 }
