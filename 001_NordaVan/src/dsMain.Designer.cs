@@ -85,15 +85,9 @@ namespace NordaVan {
             this.Tables.Add(this.tableTaskSubmitStatusSmall);
             this.tableCategoriesServiceType = new CategoriesServiceTypeDataTable();
             this.Tables.Add(this.tableCategoriesServiceType);
-            // Relations without constraints: they give AddRow its parent rows and rows their parent,
-            // and leave the load order of the tables free.
+            // A relation without constraints: it gives a service row its service type row and leaves
+            // the load order of the tables free.
             this.Relations.Add(new global::System.Data.DataRelation("FK_Services_ServiceType_service_type_id", this.tableServiceType.Columns["service_type_id"], this.tableServices.Columns["service_type_id"], false));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Operations_OperationTypes_operation_type_id", this.tableOperationTypes.Columns["operation_type_id"], this.tableOperations.Columns["operation_type_id"], false));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Operations_Services_service_id", this.tableServices.Columns["service_id"], this.tableOperations.Columns["service_id"], false));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_SubmitItemsFields_ServiceType_service_type", this.tableServiceType.Columns["service_type_id"], this.tableSubmitItemsFields.Columns["service_type"], false));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Campaing_Projects_project_id", this.tableProjects.Columns["project_id"], this.tableCampaing.Columns["project_id"], false));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Scheduler_Scheduler_parent_task_id", this.tableScheduler.Columns["id"], this.tableScheduler.Columns["parent_task_id"], false));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Scheduler_Campaing_campaing_id", this.tableCampaing.Columns["campaing_id"], this.tableScheduler.Columns["campaing_id"], false));
         }
         public ProjectsDataTable Projects { get { return this.tableProjects; } }
         public ServiceTypeDataTable ServiceType { get { return this.tableServiceType; } }
@@ -139,8 +133,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["project_id"] };
                 SetAutoIncrement(this.Columns["project_id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public ProjectsRow this[int index] { get { return (ProjectsRow)this.Rows[index]; } }
             public ProjectsRow FindByproject_id(long project_id) { return (ProjectsRow)this.Rows.Find(new object[] { project_id }); }
             public ProjectsRow AddProjectsRow(string project_name, string project_descr) {
                 ProjectsRow row = (ProjectsRow)this.NewRow();
@@ -159,8 +151,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["service_type_id"] };
                 SetAutoIncrement(this.Columns["service_type_id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public ServiceTypeRow this[int index] { get { return (ServiceTypeRow)this.Rows[index]; } }
             public ServiceTypeRow FindByservice_type_id(long service_type_id) { return (ServiceTypeRow)this.Rows.Find(new object[] { service_type_id }); }
             public ServiceTypeRow AddServiceTypeRow(string name) {
                 ServiceTypeRow row = (ServiceTypeRow)this.NewRow();
@@ -179,8 +169,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["service_id"] };
                 SetAutoIncrement(this.Columns["service_id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public ServicesRow this[int index] { get { return (ServicesRow)this.Rows[index]; } }
             public ServicesRow FindByservice_id(long service_id) { return (ServicesRow)this.Rows.Find(new object[] { service_id }); }
             public ServicesRow AddServicesRow(ServiceTypeRow parentServiceTypeRowByFK_Services_ServiceType_service_type_id, string url, bool usecategories, long parent_id, string actemail, string actlink, string passwordq, long usesocket, string pr, long isplatform, string sc_queries, string sc_url, string sc_check) {
                 ServicesRow row = (ServicesRow)this.NewRow();
@@ -199,8 +187,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["operation_type_id"] };
                 SetAutoIncrement(this.Columns["operation_type_id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public OperationTypesRow this[int index] { get { return (OperationTypesRow)this.Rows[index]; } }
             public OperationTypesRow FindByoperation_type_id(long operation_type_id) { return (OperationTypesRow)this.Rows.Find(new object[] { operation_type_id }); }
             public OperationTypesRow AddOperationTypesRow(string name) {
                 OperationTypesRow row = (OperationTypesRow)this.NewRow();
@@ -219,8 +205,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["operation_id"] };
                 SetAutoIncrement(this.Columns["operation_id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public OperationsRow this[int index] { get { return (OperationsRow)this.Rows[index]; } }
             public OperationsRow FindByoperation_id(long operation_id) { return (OperationsRow)this.Rows.Find(new object[] { operation_id }); }
             public OperationsRow AddOperationsRow(OperationTypesRow parentOperationTypesRowByFK_Operations_OperationTypes_operation_type_id, ServicesRow parentServicesRowByFK_Operations_Services_service_id, long operation_order, string operation_param, string operation_name, string operation_param1, string operation_param2, string operation_param3, string operation_param4, bool obligatory, bool active) {
                 OperationsRow row = (OperationsRow)this.NewRow();
@@ -239,9 +223,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["category_id"] };
                 SetAutoIncrement(this.Columns["category_id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public CategoriesRow this[int index] { get { return (CategoriesRow)this.Rows[index]; } }
-            public CategoriesRow FindBycategory_id(long category_id) { return (CategoriesRow)this.Rows.Find(new object[] { category_id }); }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new CategoriesRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(CategoriesRow); }
         }
@@ -252,8 +233,6 @@ namespace NordaVan {
                 AddColumns(this, new object[] { "service_id", typeof(long),"value", typeof(string) });
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["service_id"] };
             }
-            public int Count { get { return this.Rows.Count; } }
-            public CategoriesNewRow this[int index] { get { return (CategoriesNewRow)this.Rows[index]; } }
             public CategoriesNewRow FindByservice_id(long service_id) { return (CategoriesNewRow)this.Rows.Find(new object[] { service_id }); }
             public CategoriesNewRow AddCategoriesNewRow(long service_id, string value) {
                 CategoriesNewRow row = (CategoriesNewRow)this.NewRow();
@@ -272,8 +251,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["profile_id"] };
                 SetAutoIncrement(this.Columns["profile_id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public ProfilesRow this[int index] { get { return (ProfilesRow)this.Rows[index]; } }
             public ProfilesRow FindByprofile_id(long profile_id) { return (ProfilesRow)this.Rows.Find(new object[] { profile_id }); }
             public void AddProfilesRow(ProfilesRow row) { this.Rows.Add(row); }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new ProfilesRow(builder); }
@@ -287,8 +264,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["id"] };
                 SetAutoIncrement(this.Columns["id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public Profile_fieldsRow this[int index] { get { return (Profile_fieldsRow)this.Rows[index]; } }
             public Profile_fieldsRow FindByid(long id) { return (Profile_fieldsRow)this.Rows.Find(new object[] { id }); }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new Profile_fieldsRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(Profile_fieldsRow); }
@@ -301,9 +276,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["id"] };
                 SetAutoIncrement(this.Columns["id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public LoginDataRow this[int index] { get { return (LoginDataRow)this.Rows[index]; } }
-            public LoginDataRow FindByid(long id) { return (LoginDataRow)this.Rows.Find(new object[] { id }); }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new LoginDataRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(LoginDataRow); }
         }
@@ -316,8 +288,6 @@ namespace NordaVan {
                 AddColumns(this, new object[] { "service_type", typeof(long),"field_name1", typeof(string),"field_name2", typeof(string),"field_name3", typeof(string),"field_name4", typeof(string),"field_name5", typeof(string),"field_name6", typeof(string),"field_name7", typeof(string),"field_name8", typeof(string),"field_name9", typeof(string),"field_name10", typeof(string),"field_name11", typeof(string),"field_name12", typeof(string),"field_name13", typeof(string),"field_name14", typeof(string),"field_name15", typeof(string),"field_islong1", typeof(bool),"field_islong2", typeof(bool),"field_islong3", typeof(bool),"field_islong4", typeof(bool),"field_islong5", typeof(bool),"field_islong6", typeof(bool),"field_islong7", typeof(bool),"field_islong8", typeof(bool),"field_islong9", typeof(bool),"field_islong10", typeof(bool),"field_islong11", typeof(bool),"field_islong12", typeof(bool),"field_islong13", typeof(bool),"field_islong14", typeof(bool),"field_islong15", typeof(bool),"field_listname1", typeof(bool),"field_listname2", typeof(bool),"field_listname3", typeof(bool),"field_listname4", typeof(bool),"field_listname5", typeof(bool),"field_listname6", typeof(bool),"field_listname7", typeof(bool),"field_listname8", typeof(bool),"field_listname9", typeof(bool),"field_listname10", typeof(bool),"field_listname11", typeof(bool),"field_listname12", typeof(bool),"field_listname13", typeof(bool),"field_listname14", typeof(bool),"field_listname15", typeof(bool),"field_isenabled1", typeof(bool),"field_isenabled2", typeof(bool),"field_isenabled3", typeof(bool),"field_isenabled4", typeof(bool),"field_isenabled5", typeof(bool),"field_isenabled6", typeof(bool),"field_isenabled7", typeof(bool),"field_isenabled8", typeof(bool),"field_isenabled9", typeof(bool),"field_isenabled10", typeof(bool),"field_isenabled11", typeof(bool),"field_isenabled12", typeof(bool),"field_isenabled13", typeof(bool),"field_isenabled14", typeof(bool),"field_isenabled15", typeof(bool),"field_name16", typeof(string),"field_name17", typeof(string),"field_name18", typeof(string),"field_name19", typeof(string),"field_name20", typeof(string),"field_name21", typeof(string),"field_name22", typeof(string),"field_name23", typeof(string),"field_name24", typeof(string),"field_name25", typeof(string),"field_name26", typeof(string),"field_name27", typeof(string),"field_name28", typeof(string),"field_name29", typeof(string),"field_name30", typeof(string),"field_name31", typeof(string),"field_name32", typeof(string),"field_name33", typeof(string),"field_name34", typeof(string),"field_name35", typeof(string),"field_name36", typeof(string),"field_name37", typeof(string),"field_name38", typeof(string),"field_name39", typeof(string),"field_name40", typeof(string),"field_name41", typeof(string),"field_name42", typeof(string),"field_name43", typeof(string),"field_name44", typeof(string),"field_name45", typeof(string),"field_islong16", typeof(bool),"field_islong17", typeof(bool),"field_islong18", typeof(bool),"field_islong19", typeof(bool),"field_islong20", typeof(bool),"field_islong21", typeof(bool),"field_islong22", typeof(bool),"field_islong23", typeof(bool),"field_islong24", typeof(bool),"field_islong25", typeof(bool),"field_islong26", typeof(bool),"field_islong27", typeof(bool),"field_islong28", typeof(bool),"field_islong29", typeof(bool),"field_islong30", typeof(bool),"field_islong31", typeof(bool),"field_islong32", typeof(bool),"field_islong33", typeof(bool),"field_islong34", typeof(bool),"field_islong35", typeof(bool),"field_islong36", typeof(bool),"field_islong37", typeof(bool),"field_islong38", typeof(bool),"field_islong39", typeof(bool),"field_islong40", typeof(bool),"field_islong41", typeof(bool),"field_islong42", typeof(bool),"field_islong43", typeof(bool),"field_islong44", typeof(bool),"field_islong45", typeof(bool),"field_listname16", typeof(bool),"field_listname17", typeof(bool),"field_listname18", typeof(bool),"field_listname19", typeof(bool),"field_listname20", typeof(bool),"field_listname21", typeof(bool),"field_listname22", typeof(bool),"field_listname23", typeof(bool),"field_listname24", typeof(bool),"field_listname25", typeof(bool),"field_listname26", typeof(bool),"field_listname27", typeof(bool),"field_listname28", typeof(bool),"field_listname29", typeof(bool),"field_listname30", typeof(bool),"field_listname31", typeof(bool),"field_listname32", typeof(bool),"field_listname33", typeof(bool),"field_listname34", typeof(bool),"field_listname35", typeof(bool),"field_listname36", typeof(bool),"field_listname37", typeof(bool),"field_listname38", typeof(bool),"field_listname39", typeof(bool),"field_listname40", typeof(bool),"field_listname41", typeof(bool),"field_listname42", typeof(bool),"field_listname43", typeof(bool),"field_listname44", typeof(bool),"field_listname45", typeof(bool),"field_isenabled16", typeof(bool),"field_isenabled17", typeof(bool),"field_isenabled18", typeof(bool),"field_isenabled19", typeof(bool),"field_isenabled20", typeof(bool),"field_isenabled21", typeof(bool),"field_isenabled22", typeof(bool),"field_isenabled23", typeof(bool),"field_isenabled24", typeof(bool),"field_isenabled25", typeof(bool),"field_isenabled26", typeof(bool),"field_isenabled27", typeof(bool),"field_isenabled28", typeof(bool),"field_isenabled29", typeof(bool),"field_isenabled30", typeof(bool),"field_isenabled31", typeof(bool),"field_isenabled32", typeof(bool),"field_isenabled33", typeof(bool),"field_isenabled34", typeof(bool),"field_isenabled35", typeof(bool),"field_isenabled36", typeof(bool),"field_isenabled37", typeof(bool),"field_isenabled38", typeof(bool),"field_isenabled39", typeof(bool),"field_isenabled40", typeof(bool),"field_isenabled41", typeof(bool),"field_isenabled42", typeof(bool),"field_isenabled43", typeof(bool),"field_isenabled44", typeof(bool),"field_isenabled45", typeof(bool),"description", typeof(string) });
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["service_type"] };
             }
-            public int Count { get { return this.Rows.Count; } }
-            public SubmitItemsFieldsRow this[int index] { get { return (SubmitItemsFieldsRow)this.Rows[index]; } }
             public SubmitItemsFieldsRow FindByservice_type(long service_type) { return (SubmitItemsFieldsRow)this.Rows.Find(new object[] { service_type }); }
             public SubmitItemsFieldsRow AddSubmitItemsFieldsRow(ServiceTypeRow parentServiceTypeRowByFK_SubmitItemsFields_ServiceType_service_type, string field_name1, string field_name2, string field_name3, string field_name4, string field_name5, string field_name6, string field_name7, string field_name8, string field_name9, string field_name10, string field_name11, string field_name12, string field_name13, string field_name14, string field_name15, bool field_islong1, bool field_islong2, bool field_islong3, bool field_islong4, bool field_islong5, bool field_islong6, bool field_islong7, bool field_islong8, bool field_islong9, bool field_islong10, bool field_islong11, bool field_islong12, bool field_islong13, bool field_islong14, bool field_islong15, bool field_listname1, bool field_listname2, bool field_listname3, bool field_listname4, bool field_listname5, bool field_listname6, bool field_listname7, bool field_listname8, bool field_listname9, bool field_listname10, bool field_listname11, bool field_listname12, bool field_listname13, bool field_listname14, bool field_listname15, bool field_isenabled1, bool field_isenabled2, bool field_isenabled3, bool field_isenabled4, bool field_isenabled5, bool field_isenabled6, bool field_isenabled7, bool field_isenabled8, bool field_isenabled9, bool field_isenabled10, bool field_isenabled11, bool field_isenabled12, bool field_isenabled13, bool field_isenabled14, bool field_isenabled15, string field_name16, string field_name17, string field_name18, string field_name19, string field_name20, string field_name21, string field_name22, string field_name23, string field_name24, string field_name25, string field_name26, string field_name27, string field_name28, string field_name29, string field_name30, string field_name31, string field_name32, string field_name33, string field_name34, string field_name35, string field_name36, string field_name37, string field_name38, string field_name39, string field_name40, string field_name41, string field_name42, string field_name43, string field_name44, string field_name45, bool field_islong16, bool field_islong17, bool field_islong18, bool field_islong19, bool field_islong20, bool field_islong21, bool field_islong22, bool field_islong23, bool field_islong24, bool field_islong25, bool field_islong26, bool field_islong27, bool field_islong28, bool field_islong29, bool field_islong30, bool field_islong31, bool field_islong32, bool field_islong33, bool field_islong34, bool field_islong35, bool field_islong36, bool field_islong37, bool field_islong38, bool field_islong39, bool field_islong40, bool field_islong41, bool field_islong42, bool field_islong43, bool field_islong44, bool field_islong45, bool field_listname16, bool field_listname17, bool field_listname18, bool field_listname19, bool field_listname20, bool field_listname21, bool field_listname22, bool field_listname23, bool field_listname24, bool field_listname25, bool field_listname26, bool field_listname27, bool field_listname28, bool field_listname29, bool field_listname30, bool field_listname31, bool field_listname32, bool field_listname33, bool field_listname34, bool field_listname35, bool field_listname36, bool field_listname37, bool field_listname38, bool field_listname39, bool field_listname40, bool field_listname41, bool field_listname42, bool field_listname43, bool field_listname44, bool field_listname45, bool field_isenabled16, bool field_isenabled17, bool field_isenabled18, bool field_isenabled19, bool field_isenabled20, bool field_isenabled21, bool field_isenabled22, bool field_isenabled23, bool field_isenabled24, bool field_isenabled25, bool field_isenabled26, bool field_isenabled27, bool field_isenabled28, bool field_isenabled29, bool field_isenabled30, bool field_isenabled31, bool field_isenabled32, bool field_isenabled33, bool field_isenabled34, bool field_isenabled35, bool field_isenabled36, bool field_isenabled37, bool field_isenabled38, bool field_isenabled39, bool field_isenabled40, bool field_isenabled41, bool field_isenabled42, bool field_isenabled43, bool field_isenabled44, bool field_isenabled45, string description) {
                 SubmitItemsFieldsRow row = (SubmitItemsFieldsRow)this.NewRow();
@@ -336,9 +306,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["id"] };
                 SetAutoIncrement(this.Columns["id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public SubmitItemRow this[int index] { get { return (SubmitItemRow)this.Rows[index]; } }
-            public SubmitItemRow FindByid(long id) { return (SubmitItemRow)this.Rows.Find(new object[] { id }); }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new SubmitItemRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(SubmitItemRow); }
         }
@@ -350,9 +317,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["item_status_id"] };
                 SetAutoIncrement(this.Columns["item_status_id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public ItemStatusRow this[int index] { get { return (ItemStatusRow)this.Rows[index]; } }
-            public ItemStatusRow FindByitem_status_id(long item_status_id) { return (ItemStatusRow)this.Rows.Find(new object[] { item_status_id }); }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new ItemStatusRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(ItemStatusRow); }
         }
@@ -364,9 +328,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["item_status_id"] };
                 SetAutoIncrement(this.Columns["item_status_id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public TaskItemStatusRow this[int index] { get { return (TaskItemStatusRow)this.Rows[index]; } }
-            public TaskItemStatusRow FindByitem_status_id(long item_status_id) { return (TaskItemStatusRow)this.Rows.Find(new object[] { item_status_id }); }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new TaskItemStatusRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(TaskItemStatusRow); }
         }
@@ -378,9 +339,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["id"] };
                 SetAutoIncrement(this.Columns["id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public LinkManagerRow this[int index] { get { return (LinkManagerRow)this.Rows[index]; } }
-            public LinkManagerRow FindByid(long id) { return (LinkManagerRow)this.Rows.Find(new object[] { id }); }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new LinkManagerRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(LinkManagerRow); }
         }
@@ -392,8 +350,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["campaing_id"] };
                 SetAutoIncrement(this.Columns["campaing_id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public CampaingRow this[int index] { get { return (CampaingRow)this.Rows[index]; } }
             public CampaingRow FindBycampaing_id(long campaing_id) { return (CampaingRow)this.Rows.Find(new object[] { campaing_id }); }
             public CampaingRow AddCampaingRow(string name, string url, string keywords, string anchor, global::System.DateTime start_date, global::System.DateTime start_time, long spread, byte[] diagram, ProjectsRow parentProjectsRowByFK_Campaing_Projects_project_id, string description, long checklinks) {
                 CampaingRow row = (CampaingRow)this.NewRow();
@@ -412,8 +368,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["id"] };
                 SetAutoIncrement(this.Columns["id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public SchedulerRow this[int index] { get { return (SchedulerRow)this.Rows[index]; } }
             public SchedulerRow FindByid(long id) { return (SchedulerRow)this.Rows.Find(new object[] { id }); }
             public SchedulerRow AddSchedulerRow(string task_name, global::System.DateTime start_date, global::System.DateTime start_time, long Mo, long Tu, long We, long Th, long Fr, long Sa, long Su, long quantity, string submit_items, long enabled, long service_type, long profile_id, long item_id, long processor_mode, global::System.DateTime last_post, long project_id, long repeat, SchedulerRow parentSchedulerRowByFK_Scheduler_Scheduler_parent_task_id, CampaingRow parentCampaingRowByFK_Scheduler_Campaing_campaing_id, string anchor_text, long chained) {
                 SchedulerRow row = (SchedulerRow)this.NewRow();
@@ -432,9 +386,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["id"] };
                 SetAutoIncrement(this.Columns["id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public TaskSubmittedLinksRow this[int index] { get { return (TaskSubmittedLinksRow)this.Rows[index]; } }
-            public TaskSubmittedLinksRow FindByid(long id) { return (TaskSubmittedLinksRow)this.Rows.Find(new object[] { id }); }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new TaskSubmittedLinksRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(TaskSubmittedLinksRow); }
         }
@@ -446,8 +397,6 @@ namespace NordaVan {
                 this.PrimaryKey = new global::System.Data.DataColumn[] { this.Columns["id"] };
                 SetAutoIncrement(this.Columns["id"]);
             }
-            public int Count { get { return this.Rows.Count; } }
-            public FieldsLinkFormatRow this[int index] { get { return (FieldsLinkFormatRow)this.Rows[index]; } }
             public FieldsLinkFormatRow FindByid(long id) { return (FieldsLinkFormatRow)this.Rows.Find(new object[] { id }); }
             public FieldsLinkFormatRow AddFieldsLinkFormatRow(string field_name, string link_format, string field_type) {
                 FieldsLinkFormatRow row = (FieldsLinkFormatRow)this.NewRow();
@@ -464,8 +413,6 @@ namespace NordaVan {
                 this.TableName = "dbGrid";
                 AddColumns(this, new object[] { "service_id", typeof(long),"service_name", typeof(string),"status", typeof(string),"last_message", typeof(string),"category_name", typeof(string),"parent_id", typeof(long),"parent_name", typeof(string) });
             }
-            public int Count { get { return this.Rows.Count; } }
-            public dbGridRow this[int index] { get { return (dbGridRow)this.Rows[index]; } }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new dbGridRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(dbGridRow); }
         }
@@ -475,8 +422,6 @@ namespace NordaVan {
                 this.TableName = "dbGrid1";
                 AddColumns(this, new object[] { "service_id", typeof(long),"service_name", typeof(string),"status", typeof(string),"last_message", typeof(string),"category_name", typeof(string),"parent_id", typeof(long),"parent_name", typeof(string) });
             }
-            public int Count { get { return this.Rows.Count; } }
-            public dbGrid1Row this[int index] { get { return (dbGrid1Row)this.Rows[index]; } }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new dbGrid1Row(builder); }
             protected override global::System.Type GetRowType() { return typeof(dbGrid1Row); }
         }
@@ -486,8 +431,6 @@ namespace NordaVan {
                 this.TableName = "SubmitStatus";
                 AddColumns(this, new object[] { "service_id", typeof(long),"service_name", typeof(string),"status", typeof(string),"last_message", typeof(string),"category_name", typeof(string),"parent_id", typeof(long),"parent_name", typeof(string),"isplatform", typeof(string) });
             }
-            public int Count { get { return this.Rows.Count; } }
-            public SubmitStatusRow this[int index] { get { return (SubmitStatusRow)this.Rows[index]; } }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new SubmitStatusRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(SubmitStatusRow); }
         }
@@ -497,8 +440,6 @@ namespace NordaVan {
                 this.TableName = "TaskSubmitStatus";
                 AddColumns(this, new object[] { "service_id", typeof(long),"service_name", typeof(string),"status", typeof(string),"last_message", typeof(string),"category_name", typeof(string),"parent_id", typeof(long),"parent_name", typeof(string),"profile_id", typeof(long),"dateadded", typeof(global::System.DateTime) });
             }
-            public int Count { get { return this.Rows.Count; } }
-            public TaskSubmitStatusRow this[int index] { get { return (TaskSubmitStatusRow)this.Rows[index]; } }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new TaskSubmitStatusRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(TaskSubmitStatusRow); }
         }
@@ -508,8 +449,6 @@ namespace NordaVan {
                 this.TableName = "TaskSubmitStatusSmall";
                 AddColumns(this, new object[] { "service_id", typeof(long),"status", typeof(string) });
             }
-            public int Count { get { return this.Rows.Count; } }
-            public TaskSubmitStatusSmallRow this[int index] { get { return (TaskSubmitStatusSmallRow)this.Rows[index]; } }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new TaskSubmitStatusSmallRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(TaskSubmitStatusSmallRow); }
         }
@@ -519,8 +458,6 @@ namespace NordaVan {
                 this.TableName = "CategoriesServiceType";
                 AddColumns(this, new object[] { "service_id", typeof(long),"service_name", typeof(string),"value", typeof(string) });
             }
-            public int Count { get { return this.Rows.Count; } }
-            public CategoriesServiceTypeRow this[int index] { get { return (CategoriesServiceTypeRow)this.Rows[index]; } }
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) { return new CategoriesServiceTypeRow(builder); }
             protected override global::System.Type GetRowType() { return typeof(CategoriesServiceTypeRow); }
         }
@@ -811,8 +748,6 @@ namespace NordaVan {
         }
         public partial class OperationsRow : global::System.Data.DataRow {
             internal OperationsRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public ServicesRow ServicesRow { get { return (ServicesRow)this.GetParentRow(this.Table.ParentRelations["FK_Operations_Services_service_id"]); } }
-            public OperationTypesRow OperationTypesRow { get { return (OperationTypesRow)this.GetParentRow(this.Table.ParentRelations["FK_Operations_OperationTypes_operation_type_id"]); } }
             public long operation_id { get { return this.IsNull("operation_id") ? default(long) : (long)this["operation_id"]; } set { this["operation_id"] = value; } }
             public long operation_type_id { get { return this.IsNull("operation_type_id") ? default(long) : (long)this["operation_type_id"]; } set { this["operation_type_id"] = value; } }
             public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
@@ -871,18 +806,9 @@ namespace NordaVan {
         public partial class LoginDataRow : global::System.Data.DataRow {
             internal LoginDataRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
             public long id { get { return this.IsNull("id") ? default(long) : (long)this["id"]; } set { this["id"] = value; } }
-            public long profile_id { get { return this.IsNull("profile_id") ? default(long) : (long)this["profile_id"]; } set { this["profile_id"] = value; } }
-            public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
-            public string login { get { return this.IsNull("login") ? null : (string)this["login"]; } set { this["login"] = value; } }
-            public string password { get { return this.IsNull("password") ? null : (string)this["password"]; } set { this["password"] = value; } }
-            public string sitepage { get { return this.IsNull("sitepage") ? null : (string)this["sitepage"]; } set { this["sitepage"] = value; } }
-            public long active { get { return this.IsNull("active") ? default(long) : (long)this["active"]; } set { this["active"] = value; } }
-            public string email { get { return this.IsNull("email") ? null : (string)this["email"]; } set { this["email"] = value; } }
-            public string actlink { get { return this.IsNull("actlink") ? null : (string)this["actlink"]; } set { this["actlink"] = value; } }
         }
         public partial class SubmitItemsFieldsRow : FieldsLayoutRow {
             internal SubmitItemsFieldsRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public ServiceTypeRow ServiceTypeRow { get { return (ServiceTypeRow)this.GetParentRow(this.Table.ParentRelations["FK_SubmitItemsFields_ServiceType_service_type"]); } }
             public long service_type { get { return this.IsNull("service_type") ? default(long) : (long)this["service_type"]; } set { this["service_type"] = value; } }
             public string description { get { return this.IsNull("description") ? null : (string)this["description"]; } set { this["description"] = value; } }
         }
@@ -894,25 +820,9 @@ namespace NordaVan {
         }
         public partial class ItemStatusRow : global::System.Data.DataRow {
             internal ItemStatusRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public long item_status_id { get { return this.IsNull("item_status_id") ? default(long) : (long)this["item_status_id"]; } set { this["item_status_id"] = value; } }
-            public long profile_id { get { return this.IsNull("profile_id") ? default(long) : (long)this["profile_id"]; } set { this["profile_id"] = value; } }
-            public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
-            public long item_id { get { return this.IsNull("item_id") ? default(long) : (long)this["item_id"]; } set { this["item_id"] = value; } }
-            public string category_name { get { return this.IsNull("category_name") ? null : (string)this["category_name"]; } set { this["category_name"] = value; } }
-            public string status { get { return this.IsNull("status") ? null : (string)this["status"]; } set { this["status"] = value; } }
-            public string last_message { get { return this.IsNull("last_message") ? null : (string)this["last_message"]; } set { this["last_message"] = value; } }
         }
         public partial class TaskItemStatusRow : global::System.Data.DataRow {
             internal TaskItemStatusRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public long item_status_id { get { return this.IsNull("item_status_id") ? default(long) : (long)this["item_status_id"]; } set { this["item_status_id"] = value; } }
-            public long profile_id { get { return this.IsNull("profile_id") ? default(long) : (long)this["profile_id"]; } set { this["profile_id"] = value; } }
-            public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
-            public long item_id { get { return this.IsNull("item_id") ? default(long) : (long)this["item_id"]; } set { this["item_id"] = value; } }
-            public string category_name { get { return this.IsNull("category_name") ? null : (string)this["category_name"]; } set { this["category_name"] = value; } }
-            public string status { get { return this.IsNull("status") ? null : (string)this["status"]; } set { this["status"] = value; } }
-            public string last_message { get { return this.IsNull("last_message") ? null : (string)this["last_message"]; } set { this["last_message"] = value; } }
-            public long task_id { get { return this.IsNull("task_id") ? default(long) : (long)this["task_id"]; } set { this["task_id"] = value; } }
-            public global::System.DateTime dateadded { get { return this.IsNull("dateadded") ? default(global::System.DateTime) : (global::System.DateTime)this["dateadded"]; } set { this["dateadded"] = value; } }
         }
         public partial class LinkManagerRow : global::System.Data.DataRow {
             internal LinkManagerRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
@@ -937,7 +847,6 @@ namespace NordaVan {
         }
         public partial class CampaingRow : global::System.Data.DataRow {
             internal CampaingRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public ProjectsRow ProjectsRow { get { return (ProjectsRow)this.GetParentRow(this.Table.ParentRelations["FK_Campaing_Projects_project_id"]); } }
             public long campaing_id { get { return this.IsNull("campaing_id") ? default(long) : (long)this["campaing_id"]; } set { this["campaing_id"] = value; } }
             public string name { get { return this.IsNull("name") ? null : (string)this["name"]; } set { this["name"] = value; } }
             public string url { get { return this.IsNull("url") ? null : (string)this["url"]; } set { this["url"] = value; } }
@@ -955,8 +864,6 @@ namespace NordaVan {
         }
         public partial class SchedulerRow : global::System.Data.DataRow {
             internal SchedulerRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public CampaingRow CampaingRow { get { return (CampaingRow)this.GetParentRow(this.Table.ParentRelations["FK_Scheduler_Campaing_campaing_id"]); } }
-            public SchedulerRow SchedulerRowParent { get { return (SchedulerRow)this.GetParentRow(this.Table.ParentRelations["FK_Scheduler_Scheduler_parent_task_id"]); } }
             public long id { get { return this.IsNull("id") ? default(long) : (long)this["id"]; } set { this["id"] = value; } }
             public string task_name { get { return this.IsNull("task_name") ? null : (string)this["task_name"]; } set { this["task_name"] = value; } }
             public global::System.DateTime start_date { get { return this.IsNull("start_date") ? default(global::System.DateTime) : (global::System.DateTime)this["start_date"]; } set { this["start_date"] = value; } }
@@ -1019,14 +926,9 @@ namespace NordaVan {
         }
         public partial class TaskSubmitStatusSmallRow : global::System.Data.DataRow {
             internal TaskSubmitStatusSmallRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
-            public string status { get { return this.IsNull("status") ? null : (string)this["status"]; } set { this["status"] = value; } }
         }
         public partial class CategoriesServiceTypeRow : global::System.Data.DataRow {
             internal CategoriesServiceTypeRow(global::System.Data.DataRowBuilder rb) : base(rb) { }
-            public long service_id { get { return this.IsNull("service_id") ? default(long) : (long)this["service_id"]; } set { this["service_id"] = value; } }
-            public string service_name { get { return this.IsNull("service_name") ? null : (string)this["service_name"]; } set { this["service_name"] = value; } }
-            public string value { get { return this.IsNull("value") ? null : (string)this["value"]; } set { this["value"] = value; } }
         }
     }
 }

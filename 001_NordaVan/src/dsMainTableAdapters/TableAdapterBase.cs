@@ -5,9 +5,9 @@ using System.Linq;
 namespace NordaVan.dsMainTableAdapters
 {
     /// <summary>
-    /// What the table adapters share: the connection, ClearBeforeFill, Fill and GetData over the
-    /// select, parameterised queries (@p0, @p1, ... take the values in order), and Update, which
-    /// writes added, changed and deleted rows of the typed table back to its base table by key.
+    /// What the table adapters share: the connection, ClearBeforeFill, Fill over the select,
+    /// parameterised queries (@p0, @p1, ... take the values in order), and Update, which writes
+    /// added, changed and deleted rows of the typed table back to its base table by key.
     /// Query tables (joins) have no base table and are only filled.
     /// </summary>
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -107,16 +107,6 @@ namespace NordaVan.dsMainTableAdapters
         public virtual int Fill(TTable dataTable)
         {
             return this.FillBy(dataTable, this.SelectCommandText);
-        }
-
-        public virtual TTable GetData()
-        {
-            return this.GetDataBy(this.SelectCommandText);
-        }
-
-        public virtual int Update(TTable dataTable)
-        {
-            return this.Adapter.Update(dataTable);
         }
 
         public virtual int Update(DataRow[] dataRows)
