@@ -2,7 +2,7 @@
 // through DataManager's one SQLiteConnection, runs the named queries that DataManager calls, and
 // writes added, changed and deleted rows back to its base table. TableAdapterBase holds what they
 // share; ProfilesTableAdapter, Profile_fieldsTableAdapter and SubmitItemsFieldsTableAdapter keep
-// the designer's own pattern in their files.
+// the designer's own pattern in their files (the latter two share FieldsTableAdapterCore).
 namespace NordaVan.dsMainTableAdapters {
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class ProjectsTableAdapter : TableAdapterBase<dsMain.ProjectsDataTable> {
@@ -108,52 +108,47 @@ namespace NordaVan.dsMainTableAdapters {
         protected override string SelectCommandText { get { return "SELECT id, field_name, link_format, field_type FROM FieldsLinkFormat"; } }
         protected override string BaseTable { get { return "FieldsLinkFormat"; } }
     }
+    // The join of the service grids: the services of a type with their parent's url and the status row i of
+    // one item, ordered by url. The grids over ItemStatus take the type as @p0, the item as @p1 and the profile
+    // as @p2, and their category from the item's row of profile -1.
+    internal static class ServiceGridSql {
+        internal const string NoPlatforms = " AND IFNULL(s.isplatform, 0) = 0";
+        internal static string Select(string category, string more, string statusJoin, string where) {
+            return "SELECT s.service_id, s.url AS service_name, i.status, i.last_message, " + category + ", IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name" + more
+                + " FROM Services s LEFT JOIN " + statusJoin + " LEFT JOIN Services p ON p.service_id = s.parent_id WHERE " + where + " ORDER BY s.url";
+        }
+        internal static string Items(string more, string where) {
+            return Select("c.category_name", more, "ItemStatus i ON i.service_id = s.service_id AND i.item_id = @p1 AND i.profile_id = @p2"
+                + " LEFT JOIN ItemStatus c ON c.service_id = s.service_id AND c.item_id = @p1 AND c.profile_id = -1", "s.service_type_id = @p0" + where);
+        }
+    }
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class GridTableAdapter : TableAdapterBase<dsMain.dbGridDataTable> {
-        protected override string SelectCommandText { get { return @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, c.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name
-FROM Services s LEFT JOIN ItemStatus i ON i.service_id = s.service_id AND i.item_id = @p1 AND i.profile_id = @p2
-LEFT JOIN ItemStatus c ON c.service_id = s.service_id AND c.item_id = @p1 AND c.profile_id = -1
-LEFT JOIN Services p ON p.service_id = s.parent_id
-WHERE s.service_type_id = @p0 AND IFNULL(s.isplatform, 0) = 0 ORDER BY s.url"; } }
+        protected override string SelectCommandText { get { return ServiceGridSql.Items("", ServiceGridSql.NoPlatforms); } }
         public virtual int Fill(dsMain.dbGridDataTable dataTable, long service_type_id, long submit_item_id, long profile_id) {
             return this.FillBy(dataTable, this.SelectCommandText, service_type_id, submit_item_id, profile_id);
         }
         public virtual int Fill1(dsMain.dbGridDataTable dataTable, long service_type_id, long submit_item_id, long profile_id) {
-            return this.FillBy(dataTable, @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, c.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name
-FROM Services s LEFT JOIN ItemStatus i ON i.service_id = s.service_id AND i.item_id = @p1 AND i.profile_id = @p2
-LEFT JOIN ItemStatus c ON c.service_id = s.service_id AND c.item_id = @p1 AND c.profile_id = -1
-LEFT JOIN Services p ON p.service_id = s.parent_id
-WHERE s.service_type_id = @p0 ORDER BY s.url", service_type_id, submit_item_id, profile_id);
+            return this.FillBy(dataTable, ServiceGridSql.Items("", ""), service_type_id, submit_item_id, profile_id);
         }
     }
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class dbGrid1TableAdapter : TableAdapterBase<dsMain.dbGrid1DataTable> {
-        protected override string SelectCommandText { get { return @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, c.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name
-FROM Services s LEFT JOIN ItemStatus i ON i.service_id = s.service_id AND i.item_id = @p1 AND i.profile_id = @p2
-LEFT JOIN ItemStatus c ON c.service_id = s.service_id AND c.item_id = @p1 AND c.profile_id = -1
-LEFT JOIN Services p ON p.service_id = s.parent_id
-WHERE s.service_type_id = @p0 AND IFNULL(s.isplatform, 0) = 0 ORDER BY s.url"; } }
+        protected override string SelectCommandText { get { return ServiceGridSql.Items("", ServiceGridSql.NoPlatforms); } }
         public virtual int Fill(dsMain.dbGrid1DataTable dataTable, long service_type_id, long submit_item_id, long profile_id) {
             return this.FillBy(dataTable, this.SelectCommandText, service_type_id, submit_item_id, profile_id);
         }
     }
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class SubmitStatusTableAdapter : TableAdapterBase<dsMain.SubmitStatusDataTable> {
-        protected override string SelectCommandText { get { return @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, c.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name, CAST(IFNULL(s.isplatform, 0) AS text) AS isplatform
-FROM Services s LEFT JOIN ItemStatus i ON i.service_id = s.service_id AND i.item_id = @p1 AND i.profile_id = @p2
-LEFT JOIN ItemStatus c ON c.service_id = s.service_id AND c.item_id = @p1 AND c.profile_id = -1
-LEFT JOIN Services p ON p.service_id = s.parent_id
-WHERE s.service_type_id = @p0 ORDER BY s.url"; } }
+        protected override string SelectCommandText { get { return ServiceGridSql.Items(", CAST(IFNULL(s.isplatform, 0) AS text) AS isplatform", ""); } }
         public virtual int Fill(dsMain.SubmitStatusDataTable dataTable, long service_type_id, long submit_item_id, long profile_id) {
             return this.FillBy(dataTable, this.SelectCommandText, service_type_id, submit_item_id, profile_id);
         }
     }
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class TaskSubmitStatusTableAdapter : TableAdapterBase<dsMain.TaskSubmitStatusDataTable> {
-        protected override string SelectCommandText { get { return @"SELECT s.service_id, s.url AS service_name, i.status, i.last_message, i.category_name, IFNULL(s.parent_id, 0) AS parent_id, p.url AS parent_name, i.profile_id, i.dateadded
-FROM Services s LEFT JOIN TaskItemStatus i ON i.service_id = s.service_id AND i.item_id = @p0 AND i.task_id = @p2
-LEFT JOIN Services p ON p.service_id = s.parent_id
-WHERE s.service_type_id = @p1 ORDER BY s.url"; } }
+        protected override string SelectCommandText { get { return ServiceGridSql.Select("i.category_name", ", i.profile_id, i.dateadded", "TaskItemStatus i ON i.service_id = s.service_id AND i.item_id = @p0 AND i.task_id = @p2", "s.service_type_id = @p1"); } }
         public virtual int Fill(dsMain.TaskSubmitStatusDataTable dataTable, long submit_item_id, long service_type_id, long task_id) {
             return this.FillBy(dataTable, this.SelectCommandText, submit_item_id, service_type_id, task_id);
         }
