@@ -24,7 +24,6 @@ namespace NordaVan {
     }
 }
 namespace NordaVan.dsDataTableAdapters {
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class CampaignLinksTableAdapter : global::NordaVan.dsMainTableAdapters.TableAdapterBase<dsData.CampaignLinksDataTable> {
         protected override string SelectCommandText { get { return "SELECT id, link, submititem, anchortext, dateadded, active, profile_id, link_type, link_stype, service_type_id, sitename, task_id, indexed FROM LinkManager"; } }
         public virtual int Fill(dsData.CampaignLinksDataTable dataTable, long campaign_id) {
