@@ -1,4 +1,5 @@
 using System;
+using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Diagnostics;
@@ -9,6 +10,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using Microsoft.CSharp;
 using MSIndexer;
 using NordaVan;
 using Xunit;
@@ -160,6 +162,30 @@ namespace Tests
             Assert.True(MSIndexer.Globals.dm.GetLinkManager(ids[Live1]).indexed);
             Assert.False(MSIndexer.Globals.dm.GetLinkManager(ids[NotNeeded]).indexed);
             Assert.Empty(MSIndexer.Globals.dm.GetLinks(DateTime.Today));
+        }
+
+        // 003 in a process of its own, built here to run Form1 as Program does and click Exit after the
+        // run: the SmartThreadPool of the proxy harvest keeps its workers, and the process still ends.
+        [Fact]
+        public void ExitEndsTheProcessAfterARunThatHarvestedProxies()
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "ExitAfterRun.exe");
+            CompilerParameters options = new CompilerParameters(new[] { "System.dll", "System.Drawing.dll", "System.Windows.Forms.dll",
+                typeof(Form1).Assembly.Location, typeof(DataManager).Assembly.Location, typeof(ButtonItem).Assembly.Location }, exe) { GenerateExecutable = true };
+            Assert.False(new CSharpCodeProvider().CompileAssemblyFromSource(options, @"using System; using System.Reflection; using System.Windows.Forms; using MSIndexer;
+                static class P { static void Main() {
+                    Globals.dm = new NordaVan.DataManager(); Globals.dm.LoadDB_small(); Form1 form = new Form1(); BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+                    Globals.UseIndexer = Globals.CheckIndexed = Globals.HarvestProxyList = Globals.UseINS = true; Globals.KeyINS = ""key-www.instantlinkindexer.com"";
+                    Globals.UseBLI = Globals.UseLP = Globals.UseIND = false; Globals.IndexerDelay = 0; Globals.ProxyLastDate = DateTime.MinValue;
+                    form.Shown += delegate { typeof(Form1).GetMethod(""timer1_Tick"", f).Invoke(form, new object[] { form, EventArgs.Empty }); ((DevComponents.DotNetBar.ButtonItem)typeof(Form1).GetField(""toolStripButton2"", f).GetValue(form)).PerformClick(); };
+                    Application.Run(form); } }").Errors.HasErrors);
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + standIn.Port;
+            Process indexer = Process.Start(start);
+            bool ended = indexer.WaitForExit(60000);
+            if (!ended) indexer.Kill();
+            Assert.True(ended);
+            Assert.Equal(new[] { Live1, Live2 }, standIn.Received("www.instantlinkindexer.com").OrderBy(l => l, StringComparer.Ordinal).ToArray());
         }
 
         [Fact]

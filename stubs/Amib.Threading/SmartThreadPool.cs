@@ -34,6 +34,9 @@ namespace Amib.Threading
         readonly STPStartInfo info;
         readonly Queue<KeyValuePair<WorkItemCallback, object>> queue = new Queue<KeyValuePair<WorkItemCallback, object>>();
         readonly object sync = new object();
+        // Idle workers wait here, a count for each queued item, not in Monitor.Wait: under Mono,
+        // Environment.Exit hangs while two threads wait on one monitor.
+        readonly Semaphore queued = new Semaphore(0, int.MaxValue);
         readonly PerformanceCounter processed;
         int threads, busy;
         bool shutdown;
@@ -67,7 +70,7 @@ namespace Amib.Threading
                     worker.Name = info.ThreadPoolName;
                     worker.Start();
                 }
-                Monitor.PulseAll(sync);
+                queued.Release();
             }
         }
 
@@ -75,18 +78,18 @@ namespace Amib.Threading
         {
             while (true)
             {
+                bool got = queued.WaitOne(info.IdleTimeout);
                 KeyValuePair<WorkItemCallback, object> item;
                 lock (sync)
                 {
-                    while (queue.Count == 0)
+                    if (shutdown || (!got && queue.Count == 0 && threads > info.MinWorkerThreads))
                     {
-                        if (shutdown || (!Monitor.Wait(sync, info.IdleTimeout) && queue.Count == 0 && threads > info.MinWorkerThreads))
-                        {
-                            threads--;
-                            Monitor.PulseAll(sync);
-                            return;
-                        }
+                        threads--;
+                        Monitor.PulseAll(sync);
+                        return;
                     }
+                    if (!got)
+                        continue;
                     item = queue.Dequeue();
                     busy++;
                 }
@@ -115,6 +118,7 @@ namespace Amib.Threading
                 shutdown = true;
                 queue.Clear();
                 Monitor.PulseAll(sync);
+                if (threads > 0) queued.Release(threads);
             }
             if (processed != null) processed.Dispose();
         }

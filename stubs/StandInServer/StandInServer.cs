@@ -95,7 +95,7 @@ namespace StandInServer
                     string answer = Answer(request[0], request[1], headers, body, ref status, ref type);
                     byte[] data = Encoding.UTF8.GetBytes(answer);
                     Write(ns, "HTTP/1.1 " + status + " " + (status == 200 ? "OK" : status == 404 ? "Not Found" : "Bad Request") +
-                        "\r\nContent-Type: " + type + "; charset=utf-8\r\nContent-Length: " + data.Length + "\r\nConnection: close\r\n\r\n");
+                        "\r\nContent-Type: " + type + "; charset=utf-8\r\nContent-Length: " + data.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
                     ns.Write(data, 0, data.Length);
                 }
                 catch (Exception e)
