@@ -85,7 +85,6 @@ namespace Amib.Threading
                     if (shutdown || (!got && queue.Count == 0 && threads > info.MinWorkerThreads))
                     {
                         threads--;
-                        Monitor.PulseAll(sync);
                         return;
                     }
                     if (!got)
