@@ -17,6 +17,7 @@ namespace MagicArticleRewriter
                 my_key = Registry.CurrentUser.CreateSubKey(rkey);
 
             my_key.SetValue(param, value);
+            my_key.Close();
 
         }
         public static Object GetValue(String param)
@@ -29,7 +30,8 @@ namespace MagicArticleRewriter
 
                 if (my_key == null)
                     my_key = Registry.CurrentUser.CreateSubKey(rkey);
-                return my_key.GetValue(param);
+                using (my_key)
+                    return my_key.GetValue(param);
 
             }
             catch (Exception s)
