@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using Microsoft.Win32;
 using NordaVan;
 using Xunit;
@@ -73,6 +75,12 @@ namespace Tests
             long id = LinkId("http://a.example.org/post-1");
 
             LinkManager link = dm.GetLinkManager(id);
+            // Its reader is closed: another connection to the database, as 003's, can write.
+            using (SQLiteConnection other = new SQLiteConnection("data source=" + TestDatabase.File + ";Default Timeout=1"))
+            {
+                other.Open();
+                new SQLiteCommand("update LinkManager set active = active", other).ExecuteNonQuery();
+            }
             Assert.Equal(new object[] { "http://a.example.org/post-1", "anchor", task, false, false }, new object[] { link.url, link.anchortext, link.task_id, link.active, link.indexed });
             link.anchortext = "new anchor";
             dm.EditLinkManager(link);
@@ -205,6 +213,24 @@ namespace Tests
             Assert.Equal("3 sites due", dm.CalculateStatus(twice));
             Assert.Equal(0, dm.GetScheduledTask(twice.id).repeat);
             Assert.Equal(3, dm.CalculateDueSitesCount(twice));
+        }
+
+        // A due count that fails twice, as on a locked database, reaches the caller: the task is not
+        // taken as having nothing due.
+        [Fact]
+        public void AStatusThatCannotBeCountedLeavesTheTaskAsItWas()
+        {
+            Seed();
+            ScheduledTask task = AddTask(NewTask(2));
+            // The program's connection waits a second for the lock, not thirty.
+            ((SQLiteConnection)typeof(DataManager).GetField("connection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dm)).DefaultTimeout = 1;
+            using (SQLiteConnection other = new SQLiteConnection("data source=" + TestDatabase.File))
+            {
+                other.Open();
+                new SQLiteCommand("begin exclusive", other).ExecuteNonQuery();
+                Assert.Throws<SQLiteException>(() => dm.CalculateStatus(task));
+            }
+            Assert.Equal(3L, dm.GetScheduledTask(task.id).quantity);
         }
 
         // A task whose email checker (a mode 4 child with a quantity left) still runs waits for it.

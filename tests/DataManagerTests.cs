@@ -79,6 +79,39 @@ namespace Tests
             Assert.Equal("Articles", small.dsdata.ServiceType.FindByservice_type_id(type).name);
         }
 
+        // Job 1: a database from before campaigns (no Campaing, Scheduler, FieldsLinkFormat or task
+        // tables) is brought up to date with no error box; LoadDB_small on a database without its
+        // tables tells its caller.
+        [Fact]
+        public void LoadDbBringsAnOlderDatabaseUpToDateAndLoadDbSmallTellsAFailedLoad()
+        {
+            TestDatabase.Make();
+            foreach (string table in new[] { "Campaing", "TaskItemStatus", "TaskSubmittedLinks", "FieldsLinkFormat", "Scheduler" })
+                Scalar("drop table " + table);
+            DataManager dm = new DataManager();
+            int boxes = 0;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                // A message box that LoadDB shows is counted and closed.
+                timer.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        boxes++;
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                dm.LoadDB();
+            }
+            Assert.Equal(0, boxes);
+            Assert.Contains("checklinks", Columns("Campaing"));
+            Assert.Equal("Default", ((Project)Assert.Single(dm.GetProjectList())).name);
+
+            File.Delete(TestDatabase.File);
+            Assert.Throws<SQLiteException>(() => new DataManager().LoadDB_small());
+        }
+
         // Job 1: Save writes back the rows added, changed and deleted in the typed tables, and a
         // new LoadDB reads them.
         [Fact]
@@ -262,10 +295,14 @@ namespace Tests
             Assert.Equal("http://blog.example.org", dm.GetOperation(first).operation_param);
 
             dm.DeleteOperation(first);
+            Assert.Single(dm.GetServiceOperations(service, opType));
             dm.Save();
             dm = TestDatabase.Reload(dm);
             Assert.Single(dm.GetServiceOperations(service, opType));
+            dm.AddOperationsExt(new Operation { operation_type_id = opType, service_id = service, operation_name = "Unsaved" });
+            dm.AddOperationsExt(new Operation { operation_type_id = opType, service_id = service, operation_name = "Unsaved too" });
             dm.DeleteServiceOperations(service);
+            Assert.Empty(dm.GetServiceOperations(service, opType));
             dm.DeleteOperationType(opType);
             dm.Save();
             dm = TestDatabase.Reload(dm);

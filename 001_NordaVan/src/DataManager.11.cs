@@ -380,9 +380,11 @@ namespace NordaVan
                     rl.project_id = (long)reader["project_id"];
                     rl.name = (reader["name"] == System.DBNull.Value) ? "" : (string)reader["name"];
                     rl.rand_links = (reader["links"] == System.DBNull.Value) ? "" : (string)reader["links"];
+                    reader.Close();
                     return rl;
                 }
-                else return null;
+                reader.Close();
+                return null;
             }
         }
         /// <summary>
@@ -556,8 +558,8 @@ namespace NordaVan
 
         /// <summary>
         /// A null result means no date and maps to DateTime.MinValue. Otherwise the value's text
-        /// must match "yyyy-MM-dd HH:mm:ss" exactly, or ParseExact throws FormatException. The null
-        /// provider means the current culture is used.
+        /// must match "yyyy-MM-dd HH:mm:ss" exactly, or ParseExact throws FormatException. The
+        /// invariant culture reads it, so the colons are colons whatever the current culture.
         /// </summary>
         public DateTime GetCampaignMinDate( long campaign_id)
         {
@@ -565,7 +567,7 @@ namespace NordaVan
             if (endDate == null)
                 return DateTime.MinValue;
 
-            DateTime k = DateTime.ParseExact(endDate.ToString(), "yyyy-MM-dd HH:mm:ss", null);
+            DateTime k = DateTime.ParseExact(endDate.ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             return k;
 
         }
@@ -579,7 +581,7 @@ namespace NordaVan
             if (endDate == null)
                 return DateTime.MinValue;
 
-            DateTime k = DateTime.ParseExact(endDate.ToString(), "yyyy-MM-dd HH:mm:ss", null);
+            DateTime k = DateTime.ParseExact(endDate.ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             return k;
         }
     }

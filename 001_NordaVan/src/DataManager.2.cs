@@ -42,7 +42,7 @@ namespace NordaVan
  <maximumFileSize value='10MB' />
  <staticLogFileName value='true' />
  <layout type='log4net.Layout.PatternLayout'>
- <param name='ConversionPattern' value='%-5p%d{yyyy-MM-dd hh:mm:ss} – %m%n' />
+ <param name='ConversionPattern' value='%-5p%d{yyyy-MM-dd HH:mm:ss} – %m%n' />
  </layout>
 </appender>
 </log4net>
@@ -236,8 +236,14 @@ CREATE INDEX IF NOT EXISTS ind_Services_parent_id ON Services (parent_id);";
                 {
                     SQLiteCommand exe = connection.CreateCommand();
                     if (connection.State == ConnectionState.Closed) { connection.Open(); }
-                    exe.CommandText = "ALTER TABLE Campaing   ADD   [checklinks] integer Null";
-                    exe.ExecuteNonQuery();
+                    // An older database has no Campaing yet: the parent_task_id step below
+                    // creates it with this column.
+                    exe.CommandText = "select count(*) from sqlite_master where type='table' and name='Campaing'";
+                    if ((long)exe.ExecuteScalar() > 0)
+                    {
+                        exe.CommandText = "ALTER TABLE Campaing   ADD   [checklinks] integer Null";
+                        exe.ExecuteNonQuery();
+                    }
 
                 }
 
@@ -935,7 +941,7 @@ CREATE INDEX IF NOT EXISTS ind_Services_parent_id ON Services (parent_id);";
                                       "ALTER TABLE Scheduler ADD anchor_text text;" +
                                       "ALTER TABLE Scheduler ADD chained integer DEFAULT 0;" +
                                       "CREATE TABLE FieldsLinkFormat (id integer NOT NULL PRIMARY KEY AUTOINCREMENT,field_name text NOT NULL,link_format text,field_type text);" +
-                                      "CREATE TABLE Campaing (campaing_id integer NOT NULL PRIMARY KEY AUTOINCREMENT,name text NOT NULL,url text NOT NULL,keywords text NOT NULL,anchor text NOT NULL, start_date date, start_time time, spread integer, diagram blob,project_id integer NOT NULL,description text);" +
+                                      "CREATE TABLE Campaing (campaing_id integer NOT NULL PRIMARY KEY AUTOINCREMENT,name text NOT NULL,url text NOT NULL,keywords text NOT NULL,anchor text NOT NULL, start_date date, start_time time, spread integer, diagram blob,project_id integer NOT NULL,description text,checklinks integer Null);" +
                                       "CREATE TABLE [TaskItemStatus] ([item_status_id] integer NOT NULL PRIMARY KEY AUTOINCREMENT UNIQUE," +
                                       "[profile_id] integer NOT NULL CONSTRAINT [item_status_profile_id] REFERENCES [Profiles]([profile_id]) ON DELETE CASCADE ON UPDATE CASCADE, " +
                                       "[service_id] integer NOT NULL CONSTRAINT [item_status_service_id] REFERENCES [Services]([service_id]) ON DELETE CASCADE ON UPDATE CASCADE, " +
@@ -1365,7 +1371,10 @@ CREATE INDEX IF NOT EXISTS ind_Services_parent_id ON Services (parent_id);";
                     MessageBox.Show("Unable connect to database.\r\nUse Restore function on the System tab." + testEx.Message + testEx.StackTrace);
                 }
                 FormSplash.Close();
-
+                // The CategoriesNew step below needs a loaded database: only the stored code is
+                // built, as after a load.
+                CodeCompiler.Init();
+                return;
             }
             // check if we have table CategoriesNew
             try
@@ -1394,8 +1403,8 @@ CREATE INDEX IF NOT EXISTS ind_Services_parent_id ON Services (parent_id);";
             FormSplash.Close();
 
 
-            // Reached after a normal load and after a handled load failure, but not after the
-            // early return above.
+            // Reached after a normal load; a handled load failure calls it in its catch, the
+            // early return above not at all.
             CodeCompiler.Init();
         }
 

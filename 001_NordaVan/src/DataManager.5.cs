@@ -693,6 +693,8 @@ namespace NordaVan
                     {
                         a.task_id = (Int64)reader["task_id"];
                     }
+                    reader.Close();
+                    reader.Dispose();
                    return a;
                 }
                 reader.Close();

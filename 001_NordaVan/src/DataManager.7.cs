@@ -376,22 +376,15 @@ namespace NordaVan
             }
 
             int count=0;
-            // A failed count is retried once. If the retry also throws, count stays 0, and the
-            // task is handled as if no sites were due, which can mark it completed or consume a
-            // repeat.
+            // A failed count is retried once. If the retry also throws, the error reaches the
+            // caller: a count of 0 would mark the task completed or consume a repeat.
             try
             {
                 count = CalculateDueSitesCount(st);
             }
             catch
             {
-                try
-                {
-                    count = CalculateDueSitesCount(st);
-                }
-                catch
-                {
-                }
+                count = CalculateDueSitesCount(st);
             }
 
             if (count == 0)

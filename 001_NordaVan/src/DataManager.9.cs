@@ -194,7 +194,8 @@ namespace NordaVan
         /// </summary>
         public bool DeleteServiceOperations(long service_id)
         {
-            var query = from n in dsdata.Operations where n.service_id==service_id select n;
+            // A list, as deleting an added row takes it out of the table; deleted rows are passed over.
+            var query = (from n in dsdata.Operations where n.RowState != DataRowState.Deleted && n.service_id==service_id select n).ToList();
             foreach (var row in query)
             {
                 DeleteOperation(row.operation_id);
@@ -254,7 +255,7 @@ namespace NordaVan
             if (s == null) return list;
             if (s.parent_id > 0) service_id = s.parent_id;
             var query = from results in dsdata.Operations
-                        where results.service_id == service_id && results.operation_type_id == operation_type_id
+                        where results.RowState != DataRowState.Deleted && results.service_id == service_id && results.operation_type_id == operation_type_id
                         orderby results.operation_order
                         select results;
             foreach (dsMain.OperationsRow row in query)
@@ -593,7 +594,7 @@ namespace NordaVan
                     if (row.parent_id > 0)
                     {
                         string u = row.url;
-                        if (!u.StartsWith("http://"))
+                        if (!u.StartsWith("http://") && !u.StartsWith("https://"))
                             u = "http://" + row.url;
                         System.Uri i = null;
                         System.Uri.TryCreate(u, UriKind.Absolute, out i);
@@ -635,7 +636,7 @@ namespace NordaVan
                     if (row.parent_id > 0)
                     {
                         string u = row.url;
-                        if (!u.StartsWith("http://"))
+                        if (!u.StartsWith("http://") && !u.StartsWith("https://"))
                             u = "http://" + row.url;
                         System.Uri i = null;
                         System.Uri.TryCreate(u, UriKind.Absolute, out i);

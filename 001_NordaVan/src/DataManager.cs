@@ -60,7 +60,8 @@ namespace NordaVan
 				adapter_manager = new NordaVan.dsMainTableAdapters.TableAdapterManager();
 
 				// The database sits in the shared application data folder, so every user of the
-				// machine opens the same file.
+				// machine opens the same file. A connection of an earlier load is closed first.
+				if (connection != null) connection.Close();
 				connection = new SQLiteConnection("data source=" + Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\NordaVan\\db.sqlite;" + ";Version=3;cache_size =1000000;");
 
 				adapter_manager.Connection = connection;
@@ -90,7 +91,11 @@ namespace NordaVan
 
 
 			}
-			catch { }
+			catch
+			{
+				// The caller is told: it cannot go on with an empty or partly filled data set.
+				throw;
+			}
 		}
 
 		IEnumerable<dsMain.TaskItemStatusRow> f_fields;

@@ -302,11 +302,12 @@ namespace NordaVan
             if (reader.Read())
             {
                 string str = ((reader["category_name"] == DBNull.Value) ? ("") : ((string)reader["category_name"]));
+                reader.Close();
                 str=str.Trim();
                 return str.Replace("(", "\\(").Replace(")", "\\)");
             }
-            else
-                return "";
+            reader.Close();
+            return "";
            
         }
 
@@ -390,7 +391,7 @@ namespace NordaVan
                 long profile_id = -1;
                 try
                 {
-                    BinaryFormatter myBo = new BinaryFormatter();
+                    BinaryFormatter myBo = new BinaryFormatter { Binder = new ExportBinder() };
                     ProfileExport rec = myBo.Deserialize(myStream) as ProfileExport;
                     Profile prof = rec.profile;
                     myStream.Close();
@@ -428,7 +429,7 @@ namespace NordaVan
             try
             {
                 myStream = new FileStream(filename, FileMode.Open);
-                BinaryFormatter myFormater = new BinaryFormatter();
+                BinaryFormatter myFormater = new BinaryFormatter { Binder = new ExportBinder() };
                 rec = myFormater.Deserialize(myStream) as ServiceOpbect;
             }
             catch

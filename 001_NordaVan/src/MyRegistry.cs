@@ -19,6 +19,7 @@ namespace NordaVan
             }
             // Errors from opening or writing the key are not caught and reach the caller.
             rk.SetValue(param, value);
+            rk.Close();
         }
 
         public static object GetValue(string param)
@@ -32,7 +33,8 @@ namespace NordaVan
                 }
                 // Null when the value is absent; on any error the message is shown and null
                 // returned as well.
-                return rk.GetValue(param);
+                using (rk)
+                    return rk.GetValue(param);
 
             }
             catch (Exception e)

@@ -18,11 +18,11 @@ namespace NordaVan
             for (var index = 0; index < processesByName.Length; index++)
             {
                 processIndexdName = index == 0 ? processName : processName + "#" + index;
-                var processId = new PerformanceCounter("Process", "ID Process", processIndexdName);
-                if ((int)processId.NextValue() == pid)
-                {
-                    return processIndexdName;
-                }
+                using (var processId = new PerformanceCounter("Process", "ID Process", processIndexdName))
+                    if ((int)processId.NextValue() == pid)
+                    {
+                        return processIndexdName;
+                    }
             }
 
             return processIndexdName;
@@ -31,8 +31,8 @@ namespace NordaVan
         private static Process FindPidFromIndexedProcessName(string indexedProcessName)
         {
             // This counter holds the parent's pid. GetProcessById throws if the parent has exited.
-            var parentId = new PerformanceCounter("Process", "Creating Process ID", indexedProcessName);
-            return Process.GetProcessById((int)parentId.NextValue());
+            using (var parentId = new PerformanceCounter("Process", "Creating Process ID", indexedProcessName))
+                return Process.GetProcessById((int)parentId.NextValue());
         }
 
         public static Process Parent(this Process process)

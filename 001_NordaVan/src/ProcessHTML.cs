@@ -33,9 +33,10 @@ namespace NordaVan
                 string Result = "";
                 // Keeps WatiN from moving the user's mouse pointer when the browser opens.
                 WatiN.Core.Settings.AutoMoveMousePointerToTopLeft = false;
+                IE ie = null;
                 try
                 {
-                    IE ie = new IE();
+                    ie = new IE();
                     ie.Visible = false;
                     ie.GoTo(tempPath);
                     ie.WaitForCompleteMS(120);
@@ -46,9 +47,10 @@ namespace NordaVan
                 }
                 catch (Exception ex5)
                 {
-
-
+                    // A failed page still closes the hidden browser.
+                    if (ie != null) ie.Close();
                 }
+                File.Delete(tempPath);
 
                 // Result stays empty if the browser fails, and the outer catch also returns empty,
                 // so callers get "" for any failure.

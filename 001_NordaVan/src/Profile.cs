@@ -207,7 +207,7 @@ namespace NordaVan
                 case "Email":
                     return email;
                 case "Login":
-                    if (email.Contains("@"))
+                    if (email != null && email.Contains("@"))
                         return email.Substring(0, email.IndexOf("@"));
                     return email;
                 case "Password":
