@@ -135,7 +135,10 @@ namespace Tests
                 MSIndexer.Globals.ProxyLastDate = DateTime.MinValue;
                 settings();
                 LabelItem status = (LabelItem)typeof(Form1).GetField("lbStatus", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                status.TextChanged += (s, e) => { lock (statuses) statuses.Add(status.Text); };
+                // The window exists, as the program shows it; a status set on another thread is told.
+                IntPtr handle = form.Handle;
+                System.Threading.Thread window = System.Threading.Thread.CurrentThread;
+                status.TextChanged += (s, e) => { lock (statuses) statuses.Add(System.Threading.Thread.CurrentThread == window ? status.Text : "set off the window's thread"); };
                 typeof(Form1).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
             }
             finally
@@ -162,6 +165,23 @@ namespace Tests
             Assert.True(MSIndexer.Globals.dm.GetLinkManager(ids[Live1]).indexed);
             Assert.False(MSIndexer.Globals.dm.GetLinkManager(ids[NotNeeded]).indexed);
             Assert.Empty(MSIndexer.Globals.dm.GetLinks(DateTime.Today));
+            Assert.DoesNotContain("set off the window's thread", statuses);
+        }
+
+        // Each service takes 10 links: the first batch of 30 is refused and the last (one link)
+        // taken, so no link counts as indexed.
+        [Fact]
+        public void LinksAreMarkedIndexedOnlyWhenEveryBatchWasTaken()
+        {
+            for (int i = 0; i < 27; i++)
+                AddLink("http://live.example.com/more-" + i, 1);
+            standIn.Send("/quota", "10");
+            List<string> statuses = Run(() => MSIndexer.Globals.CheckIndexed = false);
+
+            Assert.Contains("Status: ERROR:Unable to sent to backlinxindexer.com", statuses);
+            Assert.Contains("Status: ERROR: you posted too many URLs in advance to linkpipeline.com", statuses);
+            Assert.Equal("Status: error: too many links posted", statuses.Last());
+            Assert.All(ids.Values, id => Assert.False(MSIndexer.Globals.dm.GetLinkManager(id).indexed));
         }
 
         // 003 in a process of its own, built here to run Form1 as Program does and click Exit after the

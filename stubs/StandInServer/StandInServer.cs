@@ -12,7 +12,7 @@
 //   POST /pages     pages that exist, one a line (every other page is gone: 404)
 //   POST /keys      right API keys, "host=key" a line (a service without one takes no key)
 //   POST /ranks     page ranks that the toolbar query answers, "url=rank" a line (others: no rank)
-//   POST /quota     how many links linkpipeline takes before it answers 1005
+//   POST /quota     how many links each indexing service takes before it refuses a post (linkpipeline: 1005)
 //   GET  /received?host=H   the links that H received (pinged URLs for a ping endpoint)
 //   POST /reset     forgets all of the above
 using System;
@@ -192,8 +192,8 @@ namespace StandInServer
                     return lp ? "1003 Invalid API key" : "error: invalid API key";
                 if (links.Count == 0)
                     return lp ? "1004 No URLs posted" : "error: no links posted";
-                if (lp && Received(host).Count + links.Count > quota)
-                    return "1005 Too many URLs posted in advance";
+                if (Received(host).Count + links.Count > quota)
+                    return lp ? "1005 Too many URLs posted in advance" : "error: too many links posted";
                 Received(host).AddRange(links);
             }
             return lp ? "1006 " + links.Count + " URLs accepted" : "success";
