@@ -80,36 +80,46 @@ namespace Tests
         }
 
         // Job 1: a database from before campaigns (no Campaing, Scheduler, FieldsLinkFormat or task
-        // tables) is brought up to date with no error box; LoadDB_small on a database without its
-        // tables tells its caller.
+        // tables) is brought up to date with no error box. A database that cannot be opened shows
+        // its one error box and changes nothing more; LoadDB_small tells its caller.
         [Fact]
-        public void LoadDbBringsAnOlderDatabaseUpToDateAndLoadDbSmallTellsAFailedLoad()
+        public void LoadDbBringsAnOlderDatabaseUpToDateAndAFailedLoadIsTold()
         {
+            // LoadDB, counting and closing the message boxes that it shows.
+            int Load()
+            {
+                int boxes = 0;
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            boxes++;
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
+                    new DataManager().LoadDB();
+                }
+                return boxes;
+            }
+
             TestDatabase.Make();
             foreach (string table in new[] { "Campaing", "TaskItemStatus", "TaskSubmittedLinks", "FieldsLinkFormat", "Scheduler" })
                 Scalar("drop table " + table);
-            DataManager dm = new DataManager();
-            int boxes = 0;
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                // A message box that LoadDB shows is counted and closed.
-                timer.Tick += (s, e) =>
-                {
-                    foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        boxes++;
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                dm.LoadDB();
-            }
-            Assert.Equal(0, boxes);
+            Assert.Equal(0, Load());
             Assert.Contains("checklinks", Columns("Campaing"));
-            Assert.Equal("Default", ((Project)Assert.Single(dm.GetProjectList())).name);
+            Assert.Equal("Default", ((Project)Assert.Single(Globals.datamanager.GetProjectList())).name);
 
             File.Delete(TestDatabase.File);
-            Assert.Throws<SQLiteException>(() => new DataManager().LoadDB_small());
+            Directory.CreateDirectory(TestDatabase.File);
+            try
+            {
+                Assert.Equal(1, Load());
+                Assert.Throws<SQLiteException>(() => new DataManager().LoadDB_small());
+            }
+            finally { Directory.Delete(TestDatabase.File); }
         }
 
         // Job 1: Save writes back the rows added, changed and deleted in the typed tables, and a
