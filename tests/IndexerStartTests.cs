@@ -83,6 +83,7 @@ namespace Tests
         [Fact]
         public void StartsInTheTrayAsDisabledAndASecondStartShowsItAndEnds()
         {
+            TestDatabase.Load();
             Start(false);
             Assert.Equal("Status: Indexer is disabled", Field<LabelItem>(form, "lbStatus").Text);
 
