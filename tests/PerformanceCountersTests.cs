@@ -21,7 +21,7 @@ namespace Tests
 
             Assert.DoesNotContain("Unable to create PerformanceCounter!", output.ToString());
             Assert.True(PerformanceCounterCategory.Exists("SmartThreadPool"));
-            PerformanceCounter counter = (PerformanceCounter)program.GetField("pcQueuedWorkItems").GetValue(null);
+            PerformanceCounter counter = (PerformanceCounter)program.GetField("pcWorkItemsProcessed").GetValue(null);
             Assert.Equal("Work Items processed", counter.CounterName);
         }
     }

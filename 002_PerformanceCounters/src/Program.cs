@@ -1,14 +1,12 @@
 using System;
-using PerformanceCounters;
 using Amib.Threading;
 using System.Diagnostics;
-using System.ComponentModel;
 
 namespace PerformanceCounters
 {
   class Program
   {
-    public static PerformanceCounter pcQueuedWorkItems;
+    public static PerformanceCounter pcWorkItemsProcessed;
     static void Main(string[] args)
     {
       try
@@ -21,11 +19,11 @@ namespace PerformanceCounters
           stp.Shutdown();
         }
 
-        pcQueuedWorkItems = new PerformanceCounter();
-        pcQueuedWorkItems.CategoryName = "SmartThreadPool";
-        pcQueuedWorkItems.CounterName = "Work Items processed";
-        pcQueuedWorkItems.InstanceName = "MS Scheduler";
-        ((ISupportInitialize)(pcQueuedWorkItems)).EndInit();
+        pcWorkItemsProcessed = new PerformanceCounter();
+        pcWorkItemsProcessed.CategoryName = "SmartThreadPool";
+        pcWorkItemsProcessed.CounterName = "Work Items processed";
+        pcWorkItemsProcessed.InstanceName = "MS Scheduler";
+        pcWorkItemsProcessed.EndInit();
       }
       catch
       {
