@@ -34,9 +34,9 @@ namespace MagicArticleRewriter
                     return my_key.GetValue(param);
 
             }
-            catch (Exception s)
+            catch (Exception e)
             {
-                MessageBox.Show(s.Message);
+                MessageBox.Show(e.Message);
             }
 
             return null;

@@ -28,12 +28,12 @@ namespace MagicArticleRewriter
         //Define the comparison method
         public int Compare(object x, object y)
         {
-            string[] numberStack = x.ToString().Split('|');
-            string[] numberStack1 = y.ToString().Split('|');
+            string[] xParts = x.ToString().Split('|');
+            string[] yParts = y.ToString().Split('|');
 
-            if (numberStack[0].Length > numberStack1[0].ToString().Length)
+            if (xParts[0].Length > yParts[0].Length)
                 return 1;
-            else if (numberStack[0].Length < numberStack1[0].ToString().Length)
+            else if (xParts[0].Length < yParts[0].Length)
                 return -1;
             else
                 return 0;
