@@ -10,18 +10,18 @@ namespace MSIndexer
 	public class CheckIndexed
 	{
 		//links left to check
-		public static int emailscount = 0;
+		public static int linksleft = 0;
 		public volatile bool finished = false;
 
 		public void CheckIndex()
 		{
 			if (!Globals.CheckIndexed)
 			{
-				emailscount = 0;
+				linksleft = 0;
 				finished = true;
 				return;
 			}
-			emailscount = Globals.lht.Count;
+			linksleft = Globals.lht.Count;
 			Thread th = new Thread(DoCheck);
 			th.IsBackground = true;
 			th.Start();
@@ -60,7 +60,7 @@ namespace MSIndexer
 					}
 					break;
 				}
-				emailscount--;
+				linksleft--;
 			}
 			lock (Globals.lht)
 			{

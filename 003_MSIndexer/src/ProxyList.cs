@@ -33,7 +33,7 @@ namespace MSIndexer
 		{
 			return List.Count;
 		}
-		public static void CLear()
+		public static void Clear()
 		{
 			List.Clear();
 		}
