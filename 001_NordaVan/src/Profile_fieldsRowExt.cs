@@ -604,447 +604,447 @@ namespace NordaVan
             }
         }
         /// <summary>
-        /// Sets the long-text flag of slot id to the value passed as name. The rules match
+        /// Sets the long-text flag of slot id to value. The rules match
         /// SetFieldName: only 1 to 45 are written, anything else is ignored, and only the in-memory
         /// row changes.
         /// </summary>
-        public void SetFieldIsLong(int id, bool name)
+        public void SetFieldIsLong(int id, bool value)
         {
             // Each label must match the suffix of the column it writes. Otherwise the value lands
             // in another slot, and FieldIsLong for this id will not return it.
             switch (id)
             {
                 case 1:
-                    row.field_islong1 = name;
+                    row.field_islong1 = value;
                     break;
                 case 2:
-                    row.field_islong2 = name;
+                    row.field_islong2 = value;
                     break;
                 case 3:
-                    row.field_islong3 = name;
+                    row.field_islong3 = value;
                     break;
                 case 4:
-                    row.field_islong4 = name;
+                    row.field_islong4 = value;
                     break;
                 case 5:
-                    row.field_islong5 = name;
+                    row.field_islong5 = value;
                     break;
                 case 6:
-                    row.field_islong6 = name;
+                    row.field_islong6 = value;
                     break;
                 case 7:
-                    row.field_islong7 = name;
+                    row.field_islong7 = value;
                     break;
                 case 8:
-                    row.field_islong8 = name;
+                    row.field_islong8 = value;
                     break;
                 case 9:
-                    row.field_islong9 = name;
+                    row.field_islong9 = value;
                     break;
                 case 10:
-                    row.field_islong10 = name;
+                    row.field_islong10 = value;
                     break;
                 case 11:
-                    row.field_islong11 = name;
+                    row.field_islong11 = value;
                     break;
                 case 12:
-                    row.field_islong12 = name;
+                    row.field_islong12 = value;
                     break;
                 case 13:
-                    row.field_islong13 = name;
+                    row.field_islong13 = value;
                     break;
                 case 14:
-                    row.field_islong14 = name;
+                    row.field_islong14 = value;
                     break;
                 case 15:
-                    row.field_islong15 = name;
+                    row.field_islong15 = value;
                     break;
                 case 16:
-                    row.field_islong16 = name;
+                    row.field_islong16 = value;
                     break;
                 case 17:
-                    row.field_islong17 = name;
+                    row.field_islong17 = value;
                     break;
                 case 18:
-                    row.field_islong18 = name;
+                    row.field_islong18 = value;
                     break;
                 case 19:
-                    row.field_islong19 = name;
+                    row.field_islong19 = value;
                     break;
                 case 20:
-                    row.field_islong20 = name;
+                    row.field_islong20 = value;
                     break;
                 case 21:
-                    row.field_islong21 = name;
+                    row.field_islong21 = value;
                     break;
                 case 22:
-                    row.field_islong22 = name;
+                    row.field_islong22 = value;
                     break;
                 case 23:
-                    row.field_islong23 = name;
+                    row.field_islong23 = value;
                     break;
                 case 24:
-                    row.field_islong24 = name;
+                    row.field_islong24 = value;
                     break;
                 case 25:
-                    row.field_islong25 = name;
+                    row.field_islong25 = value;
                     break;
                 case 26:
-                    row.field_islong26 = name;
+                    row.field_islong26 = value;
                     break;
                 case 27:
-                    row.field_islong27 = name;
+                    row.field_islong27 = value;
                     break;
                 case 28:
-                    row.field_islong28 = name;
+                    row.field_islong28 = value;
                     break;
                 case 29:
-                    row.field_islong29 = name;
+                    row.field_islong29 = value;
                     break;
                 case 30:
-                    row.field_islong30 = name;
+                    row.field_islong30 = value;
                     break;
                 case 31:
-                    row.field_islong31 = name;
+                    row.field_islong31 = value;
                     break;
                 case 32:
-                    row.field_islong32 = name;
+                    row.field_islong32 = value;
                     break;
                 case 33:
-                    row.field_islong33 = name;
+                    row.field_islong33 = value;
                     break;
                 case 34:
-                    row.field_islong34 = name;
+                    row.field_islong34 = value;
                     break;
                 case 35:
-                    row.field_islong35 = name;
+                    row.field_islong35 = value;
                     break;
                 case 36:
-                    row.field_islong36 = name;
+                    row.field_islong36 = value;
                     break;
                 case 37:
-                    row.field_islong37 = name;
+                    row.field_islong37 = value;
                     break;
                 case 38:
-                    row.field_islong38 = name;
+                    row.field_islong38 = value;
                     break;
                 case 39:
-                    row.field_islong39 = name;
+                    row.field_islong39 = value;
                     break;
                 case 40:
-                    row.field_islong40 = name;
+                    row.field_islong40 = value;
                     break;
                 case 41:
-                    row.field_islong41 = name;
+                    row.field_islong41 = value;
                     break;
                 case 42:
-                    row.field_islong42 = name;
+                    row.field_islong42 = value;
                     break;
                 case 43:
-                    row.field_islong43 = name;
+                    row.field_islong43 = value;
                     break;
                 case 44:
-                    row.field_islong44 = name;
+                    row.field_islong44 = value;
                     break;
                 case 45:
-                    row.field_islong45 = name;
+                    row.field_islong45 = value;
                     break;
             }
         }
         /// <summary>
-        /// Sets the list-name flag of slot id to the value passed as name. Only ids 1 to 45 are
+        /// Sets the list-name flag of slot id to value. Only ids 1 to 45 are
         /// written, and other ids leave the row as it was.
         /// </summary>
-        public void SetFieldListName(int id, bool name)
+        public void SetFieldListName(int id, bool value)
         {
             // Each label must match the suffix of the column it writes. Otherwise FieldListName
             // for the same id will not return the value written here.
             switch (id)
             {
                 case 1:
-                    row.field_listname1 = name;
+                    row.field_listname1 = value;
                     break;
                 case 2:
-                    row.field_listname2 = name;
+                    row.field_listname2 = value;
                     break;
                 case 3:
-                    row.field_listname3 = name;
+                    row.field_listname3 = value;
                     break;
                 case 4:
-                    row.field_listname4 = name;
+                    row.field_listname4 = value;
                     break;
                 case 5:
-                    row.field_listname5 = name;
+                    row.field_listname5 = value;
                     break;
                 case 6:
-                    row.field_listname6 = name;
+                    row.field_listname6 = value;
                     break;
                 case 7:
-                    row.field_listname7 = name;
+                    row.field_listname7 = value;
                     break;
                 case 8:
-                    row.field_listname8 = name;
+                    row.field_listname8 = value;
                     break;
                 case 9:
-                    row.field_listname9 = name;
+                    row.field_listname9 = value;
                     break;
                 case 10:
-                    row.field_listname10 = name;
+                    row.field_listname10 = value;
                     break;
                 case 11:
-                    row.field_listname11 = name;
+                    row.field_listname11 = value;
                     break;
                 case 12:
-                    row.field_listname12 = name;
+                    row.field_listname12 = value;
                     break;
                 case 13:
-                    row.field_listname13 = name;
+                    row.field_listname13 = value;
                     break;
                 case 14:
-                    row.field_listname14 = name;
+                    row.field_listname14 = value;
                     break;
                 case 15:
-                    row.field_listname15 = name;
+                    row.field_listname15 = value;
                     break;
                 case 16:
-                    row.field_listname16 = name;
+                    row.field_listname16 = value;
                     break;
                 case 17:
-                    row.field_listname17 = name;
+                    row.field_listname17 = value;
                     break;
                 case 18:
-                    row.field_listname18 = name;
+                    row.field_listname18 = value;
                     break;
                 case 19:
-                    row.field_listname19 = name;
+                    row.field_listname19 = value;
                     break;
                 case 20:
-                    row.field_listname20 = name;
+                    row.field_listname20 = value;
                     break;
                 case 21:
-                    row.field_listname21 = name;
+                    row.field_listname21 = value;
                     break;
                 case 22:
-                    row.field_listname22 = name;
+                    row.field_listname22 = value;
                     break;
                 case 23:
-                    row.field_listname23 = name;
+                    row.field_listname23 = value;
                     break;
                 case 24:
-                    row.field_listname24 = name;
+                    row.field_listname24 = value;
                     break;
                 case 25:
-                    row.field_listname25 = name;
+                    row.field_listname25 = value;
                     break;
                 case 26:
-                    row.field_listname26 = name;
+                    row.field_listname26 = value;
                     break;
                 case 27:
-                    row.field_listname27 = name;
+                    row.field_listname27 = value;
                     break;
                 case 28:
-                    row.field_listname28 = name;
+                    row.field_listname28 = value;
                     break;
                 case 29:
-                    row.field_listname29 = name;
+                    row.field_listname29 = value;
                     break;
                 case 30:
-                    row.field_listname30 = name;
+                    row.field_listname30 = value;
                     break;
                 case 31:
-                    row.field_listname31 = name;
+                    row.field_listname31 = value;
                     break;
                 case 32:
-                    row.field_listname32 = name;
+                    row.field_listname32 = value;
                     break;
                 case 33:
-                    row.field_listname33 = name;
+                    row.field_listname33 = value;
                     break;
                 case 34:
-                    row.field_listname34 = name;
+                    row.field_listname34 = value;
                     break;
                 case 35:
-                    row.field_listname35 = name;
+                    row.field_listname35 = value;
                     break;
                 case 36:
-                    row.field_listname36 = name;
+                    row.field_listname36 = value;
                     break;
                 case 37:
-                    row.field_listname37 = name;
+                    row.field_listname37 = value;
                     break;
                 case 38:
-                    row.field_listname38 = name;
+                    row.field_listname38 = value;
                     break;
                 case 39:
-                    row.field_listname39 = name;
+                    row.field_listname39 = value;
                     break;
                 case 40:
-                    row.field_listname40 = name;
+                    row.field_listname40 = value;
                     break;
                 case 41:
-                    row.field_listname41 = name;
+                    row.field_listname41 = value;
                     break;
                 case 42:
-                    row.field_listname42 = name;
+                    row.field_listname42 = value;
                     break;
                 case 43:
-                    row.field_listname43 = name;
+                    row.field_listname43 = value;
                     break;
                 case 44:
-                    row.field_listname44 = name;
+                    row.field_listname44 = value;
                     break;
                 case 45:
-                    row.field_listname45 = name;
+                    row.field_listname45 = value;
                     break;
             }
         }
 
         /// <summary>
-        /// Sets the enabled flag of slot id to the value passed as name. For an id outside 1 to 45,
+        /// Sets the enabled flag of slot id to value. For an id outside 1 to 45,
         /// a write followed by a read gives no error and returns false. For example,
         /// SetFieldIsEnabled(46, true) followed by FieldIsEnabled(46) returns false, because the
         /// write is dropped and the read falls to the default.
         /// </summary>
-        public void SetFieldIsEnabled(int id, bool name)
+        public void SetFieldIsEnabled(int id, bool value)
         {
             // Each label must match the suffix of the column it writes, so that FieldIsEnabled for
             // the same id reads this value back.
             switch (id)
             {
                 case 1:
-                    row.field_isenabled1 = name;
+                    row.field_isenabled1 = value;
                     break;
                 case 2:
-                    row.field_isenabled2 = name;
+                    row.field_isenabled2 = value;
                     break;
                 case 3:
-                    row.field_isenabled3 = name;
+                    row.field_isenabled3 = value;
                     break;
                 case 4:
-                    row.field_isenabled4 = name;
+                    row.field_isenabled4 = value;
                     break;
                 case 5:
-                    row.field_isenabled5 = name;
+                    row.field_isenabled5 = value;
                     break;
                 case 6:
-                    row.field_isenabled6 = name;
+                    row.field_isenabled6 = value;
                     break;
                 case 7:
-                    row.field_isenabled7 = name;
+                    row.field_isenabled7 = value;
                     break;
                 case 8:
-                    row.field_isenabled8 = name;
+                    row.field_isenabled8 = value;
                     break;
                 case 9:
-                    row.field_isenabled9 = name;
+                    row.field_isenabled9 = value;
                     break;
                 case 10:
-                    row.field_isenabled10 = name;
+                    row.field_isenabled10 = value;
                     break;
                 case 11:
-                    row.field_isenabled11 = name;
+                    row.field_isenabled11 = value;
                     break;
                 case 12:
-                    row.field_isenabled12 = name;
+                    row.field_isenabled12 = value;
                     break;
                 case 13:
-                    row.field_isenabled13 = name;
+                    row.field_isenabled13 = value;
                     break;
                 case 14:
-                    row.field_isenabled14 = name;
+                    row.field_isenabled14 = value;
                     break;
                 case 15:
-                    row.field_isenabled15 = name;
+                    row.field_isenabled15 = value;
                     break;
                 case 16:
-                    row.field_isenabled16 = name;
+                    row.field_isenabled16 = value;
                     break;
                 case 17:
-                    row.field_isenabled17 = name;
+                    row.field_isenabled17 = value;
                     break;
                 case 18:
-                    row.field_isenabled18 = name;
+                    row.field_isenabled18 = value;
                     break;
                 case 19:
-                    row.field_isenabled19 = name;
+                    row.field_isenabled19 = value;
                     break;
                 case 20:
-                    row.field_isenabled20 = name;
+                    row.field_isenabled20 = value;
                     break;
                 case 21:
-                    row.field_isenabled21 = name;
+                    row.field_isenabled21 = value;
                     break;
                 case 22:
-                    row.field_isenabled22 = name;
+                    row.field_isenabled22 = value;
                     break;
                 case 23:
-                    row.field_isenabled23 = name;
+                    row.field_isenabled23 = value;
                     break;
                 case 24:
-                    row.field_isenabled24 = name;
+                    row.field_isenabled24 = value;
                     break;
                 case 25:
-                    row.field_isenabled25 = name;
+                    row.field_isenabled25 = value;
                     break;
                 case 26:
-                    row.field_isenabled26 = name;
+                    row.field_isenabled26 = value;
                     break;
                 case 27:
-                    row.field_isenabled27 = name;
+                    row.field_isenabled27 = value;
                     break;
                 case 28:
-                    row.field_isenabled28 = name;
+                    row.field_isenabled28 = value;
                     break;
                 case 29:
-                    row.field_isenabled29 = name;
+                    row.field_isenabled29 = value;
                     break;
                 case 30:
-                    row.field_isenabled30 = name;
+                    row.field_isenabled30 = value;
                     break;
                 case 31:
-                    row.field_isenabled31 = name;
+                    row.field_isenabled31 = value;
                     break;
                 case 32:
-                    row.field_isenabled32 = name;
+                    row.field_isenabled32 = value;
                     break;
                 case 33:
-                    row.field_isenabled33 = name;
+                    row.field_isenabled33 = value;
                     break;
                 case 34:
-                    row.field_isenabled34 = name;
+                    row.field_isenabled34 = value;
                     break;
                 case 35:
-                    row.field_isenabled35 = name;
+                    row.field_isenabled35 = value;
                     break;
                 case 36:
-                    row.field_isenabled36 = name;
+                    row.field_isenabled36 = value;
                     break;
                 case 37:
-                    row.field_isenabled37 = name;
+                    row.field_isenabled37 = value;
                     break;
                 case 38:
-                    row.field_isenabled38 = name;
+                    row.field_isenabled38 = value;
                     break;
                 case 39:
-                    row.field_isenabled39 = name;
+                    row.field_isenabled39 = value;
                     break;
                 case 40:
-                    row.field_isenabled40 = name;
+                    row.field_isenabled40 = value;
                     break;
                 case 41:
-                    row.field_isenabled41 = name;
+                    row.field_isenabled41 = value;
                     break;
                 case 42:
-                    row.field_isenabled42 = name;
+                    row.field_isenabled42 = value;
                     break;
                 case 43:
-                    row.field_isenabled43 = name;
+                    row.field_isenabled43 = value;
                     break;
                 case 44:
-                    row.field_isenabled44 = name;
+                    row.field_isenabled44 = value;
                     break;
                 case 45:
-                    row.field_isenabled45 = name;
+                    row.field_isenabled45 = value;
                     break;
             }
         }

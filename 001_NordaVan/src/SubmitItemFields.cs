@@ -533,168 +533,168 @@ namespace NordaVan
         /// <summary>
         /// Sets the is-long flag for slot id. An id outside 1 to 45 is silently ignored.
         /// </summary>
-        public void SetFieldIsLong(int id,bool name)
+        public void SetFieldIsLong(int id,bool value)
         {
             switch (id)
             { 
-                case 1: field_islong1=name; break;
-                case 2: field_islong2=name; break;
-                case 3: field_islong3=name; break;
-                case 4: field_islong4=name; break;
-                case 5: field_islong5=name; break;
-                case 6: field_islong6=name; break;
-                case 7: field_islong7=name; break;
-                case 8: field_islong8=name; break;
-                case 9: field_islong9=name; break;
+                case 1: field_islong1=value; break;
+                case 2: field_islong2=value; break;
+                case 3: field_islong3=value; break;
+                case 4: field_islong4=value; break;
+                case 5: field_islong5=value; break;
+                case 6: field_islong6=value; break;
+                case 7: field_islong7=value; break;
+                case 8: field_islong8=value; break;
+                case 9: field_islong9=value; break;
 
-                case 10: field_islong10=name; break;
-                case 11: field_islong11=name; break;
-                case 12: field_islong12=name; break;
-                case 13: field_islong13=name; break;
-                case 14: field_islong14=name; break;
-                case 15: field_islong15=name; break;
-                case 16: field_islong16=name; break;
-                case 17: field_islong17=name; break;
-                case 18: field_islong18=name; break;
-                case 19: field_islong19=name; break;
-                case 20: field_islong20=name; break;
-                case 21: field_islong21=name; break;
-                case 22: field_islong22=name; break;
-                case 23: field_islong23=name; break;
-                case 24: field_islong24=name; break;
-                case 25: field_islong25=name; break;
-                case 26: field_islong26=name; break;
-                case 27: field_islong27=name; break;
-                case 28: field_islong28=name; break;
-                case 29: field_islong29=name; break;
-                case 30: field_islong30=name; break;
-                case 31: field_islong31=name; break;
-                case 32: field_islong32=name; break;
-                case 33: field_islong33=name; break;
-                case 34: field_islong34=name; break;
-                case 35: field_islong35=name; break;
-                case 36: field_islong36=name; break;
-                case 37: field_islong37=name; break;
-                case 38: field_islong38=name; break;
-                case 39: field_islong39=name; break;
-                case 40: field_islong40=name; break;
-                case 41: field_islong41=name; break;
-                case 42: field_islong42=name; break;
-                case 43: field_islong43=name; break;
-                case 44: field_islong44=name; break;
-                case 45: field_islong45=name; break;
+                case 10: field_islong10=value; break;
+                case 11: field_islong11=value; break;
+                case 12: field_islong12=value; break;
+                case 13: field_islong13=value; break;
+                case 14: field_islong14=value; break;
+                case 15: field_islong15=value; break;
+                case 16: field_islong16=value; break;
+                case 17: field_islong17=value; break;
+                case 18: field_islong18=value; break;
+                case 19: field_islong19=value; break;
+                case 20: field_islong20=value; break;
+                case 21: field_islong21=value; break;
+                case 22: field_islong22=value; break;
+                case 23: field_islong23=value; break;
+                case 24: field_islong24=value; break;
+                case 25: field_islong25=value; break;
+                case 26: field_islong26=value; break;
+                case 27: field_islong27=value; break;
+                case 28: field_islong28=value; break;
+                case 29: field_islong29=value; break;
+                case 30: field_islong30=value; break;
+                case 31: field_islong31=value; break;
+                case 32: field_islong32=value; break;
+                case 33: field_islong33=value; break;
+                case 34: field_islong34=value; break;
+                case 35: field_islong35=value; break;
+                case 36: field_islong36=value; break;
+                case 37: field_islong37=value; break;
+                case 38: field_islong38=value; break;
+                case 39: field_islong39=value; break;
+                case 40: field_islong40=value; break;
+                case 41: field_islong41=value; break;
+                case 42: field_islong42=value; break;
+                case 43: field_islong43=value; break;
+                case 44: field_islong44=value; break;
+                case 45: field_islong45=value; break;
             }
         }
 
         /// <summary>
         /// Sets the list-name flag for slot id. An id outside 1 to 45 is silently ignored.
         /// </summary>
-        public void SetFieldListName(int id,bool name)
+        public void SetFieldListName(int id,bool value)
         {
             switch (id)
             {
-                case 1: field_listname1 = name; break;
-                case 2: field_listname2 = name; break;
-                case 3: field_listname3 = name; break;
-                case 4: field_listname4 = name; break;
-                case 5: field_listname5 = name; break;
-                case 6: field_listname6 = name; break;
-                case 7: field_listname7 = name; break;
-                case 8: field_listname8 = name; break;
-                case 9: field_listname9 = name; break;
+                case 1: field_listname1 = value; break;
+                case 2: field_listname2 = value; break;
+                case 3: field_listname3 = value; break;
+                case 4: field_listname4 = value; break;
+                case 5: field_listname5 = value; break;
+                case 6: field_listname6 = value; break;
+                case 7: field_listname7 = value; break;
+                case 8: field_listname8 = value; break;
+                case 9: field_listname9 = value; break;
 
-                case 10: field_listname10 = name; break;
-                case 11: field_listname11 = name; break;
-                case 12: field_listname12 = name; break;
-                case 13: field_listname13 = name; break;
-                case 14: field_listname14 = name; break;
-                case 15: field_listname15 = name; break;
-                case 16: field_listname16 = name; break;
-                case 17: field_listname17 = name; break;
-                case 18: field_listname18 = name; break;
-                case 19: field_listname19 = name; break;
-                case 20: field_listname20 = name; break;
-                case 21: field_listname21 = name; break;
-                case 22: field_listname22 = name; break;
-                case 23: field_listname23 = name; break;
-                case 24: field_listname24 = name; break;
-                case 25: field_listname25 = name; break;
-                case 26: field_listname26 = name; break;
-                case 27: field_listname27 = name; break;
-                case 28: field_listname28 = name; break;
-                case 29: field_listname29 = name; break;
-                case 30: field_listname30 = name; break;
-                case 31: field_listname31 = name; break;
-                case 32: field_listname32 = name; break;
-                case 33: field_listname33 = name; break;
-                case 34: field_listname34 = name; break;
-                case 35: field_listname35 = name; break;
-                case 36: field_listname36 = name; break;
-                case 37: field_listname37 = name; break;
-                case 38: field_listname38 = name; break;
-                case 39: field_listname39 = name; break;
-                case 40: field_listname40 = name; break;
-                case 41: field_listname41 = name; break;
-                case 42: field_listname42 = name; break;
-                case 43: field_listname43 = name; break;
-                case 44: field_listname44 = name; break;
-                case 45: field_listname45 = name; break;
+                case 10: field_listname10 = value; break;
+                case 11: field_listname11 = value; break;
+                case 12: field_listname12 = value; break;
+                case 13: field_listname13 = value; break;
+                case 14: field_listname14 = value; break;
+                case 15: field_listname15 = value; break;
+                case 16: field_listname16 = value; break;
+                case 17: field_listname17 = value; break;
+                case 18: field_listname18 = value; break;
+                case 19: field_listname19 = value; break;
+                case 20: field_listname20 = value; break;
+                case 21: field_listname21 = value; break;
+                case 22: field_listname22 = value; break;
+                case 23: field_listname23 = value; break;
+                case 24: field_listname24 = value; break;
+                case 25: field_listname25 = value; break;
+                case 26: field_listname26 = value; break;
+                case 27: field_listname27 = value; break;
+                case 28: field_listname28 = value; break;
+                case 29: field_listname29 = value; break;
+                case 30: field_listname30 = value; break;
+                case 31: field_listname31 = value; break;
+                case 32: field_listname32 = value; break;
+                case 33: field_listname33 = value; break;
+                case 34: field_listname34 = value; break;
+                case 35: field_listname35 = value; break;
+                case 36: field_listname36 = value; break;
+                case 37: field_listname37 = value; break;
+                case 38: field_listname38 = value; break;
+                case 39: field_listname39 = value; break;
+                case 40: field_listname40 = value; break;
+                case 41: field_listname41 = value; break;
+                case 42: field_listname42 = value; break;
+                case 43: field_listname43 = value; break;
+                case 44: field_listname44 = value; break;
+                case 45: field_listname45 = value; break;
             }
         }
 
         /// <summary>
         /// Sets the enabled flag for slot id. An id outside 1 to 45 is silently ignored.
         /// </summary>
-        public void SetFieldIsEnabled(int id,bool name)
+        public void SetFieldIsEnabled(int id,bool value)
         {
             switch (id)
             {
-                case 1: field_isenabled1 = name; break;
-                case 2: field_isenabled2 = name; break;
-                case 3: field_isenabled3 = name; break;
-                case 4: field_isenabled4 = name; break;
-                case 5: field_isenabled5 = name; break;
-                case 6: field_isenabled6 = name; break;
-                case 7: field_isenabled7 = name; break;
-                case 8: field_isenabled8 = name; break;
-                case 9: field_isenabled9 = name; break;
+                case 1: field_isenabled1 = value; break;
+                case 2: field_isenabled2 = value; break;
+                case 3: field_isenabled3 = value; break;
+                case 4: field_isenabled4 = value; break;
+                case 5: field_isenabled5 = value; break;
+                case 6: field_isenabled6 = value; break;
+                case 7: field_isenabled7 = value; break;
+                case 8: field_isenabled8 = value; break;
+                case 9: field_isenabled9 = value; break;
 
-                case 10: field_isenabled10 = name; break;
-                case 11: field_isenabled11 = name; break;
-                case 12: field_isenabled12 = name; break;
-                case 13: field_isenabled13 = name; break;
-                case 14: field_isenabled14 = name; break;
-                case 15: field_isenabled15 = name; break;
-                case 16: field_isenabled16 = name; break;
-                case 17: field_isenabled17 = name; break;
-                case 18: field_isenabled18 = name; break;
-                case 19: field_isenabled19 = name; break;
-                case 20: field_isenabled20 = name; break;
-                case 21: field_isenabled21 = name; break;
-                case 22: field_isenabled22 = name; break;
-                case 23: field_isenabled23 = name; break;
-                case 24: field_isenabled24 = name; break;
-                case 25: field_isenabled25 = name; break;
-                case 26: field_isenabled26 = name; break;
-                case 27: field_isenabled27 = name; break;
-                case 28: field_isenabled28 = name; break;
-                case 29: field_isenabled29 = name; break;
-                case 30: field_isenabled30 = name; break;
-                case 31: field_isenabled31 = name; break;
-                case 32: field_isenabled32 = name; break;
-                case 33: field_isenabled33 = name; break;
-                case 34: field_isenabled34 = name; break;
-                case 35: field_isenabled35 = name; break;
-                case 36: field_isenabled36 = name; break;
-                case 37: field_isenabled37 = name; break;
-                case 38: field_isenabled38 = name; break;
-                case 39: field_isenabled39 = name; break;
-                case 40: field_isenabled40 = name; break;
-                case 41: field_isenabled41 = name; break;
-                case 42: field_isenabled42 = name; break;
-                case 43: field_isenabled43 = name; break;
-                case 44: field_isenabled44 = name; break;
-                case 45: field_isenabled45 = name; break;
+                case 10: field_isenabled10 = value; break;
+                case 11: field_isenabled11 = value; break;
+                case 12: field_isenabled12 = value; break;
+                case 13: field_isenabled13 = value; break;
+                case 14: field_isenabled14 = value; break;
+                case 15: field_isenabled15 = value; break;
+                case 16: field_isenabled16 = value; break;
+                case 17: field_isenabled17 = value; break;
+                case 18: field_isenabled18 = value; break;
+                case 19: field_isenabled19 = value; break;
+                case 20: field_isenabled20 = value; break;
+                case 21: field_isenabled21 = value; break;
+                case 22: field_isenabled22 = value; break;
+                case 23: field_isenabled23 = value; break;
+                case 24: field_isenabled24 = value; break;
+                case 25: field_isenabled25 = value; break;
+                case 26: field_isenabled26 = value; break;
+                case 27: field_isenabled27 = value; break;
+                case 28: field_isenabled28 = value; break;
+                case 29: field_isenabled29 = value; break;
+                case 30: field_isenabled30 = value; break;
+                case 31: field_isenabled31 = value; break;
+                case 32: field_isenabled32 = value; break;
+                case 33: field_isenabled33 = value; break;
+                case 34: field_isenabled34 = value; break;
+                case 35: field_isenabled35 = value; break;
+                case 36: field_isenabled36 = value; break;
+                case 37: field_isenabled37 = value; break;
+                case 38: field_isenabled38 = value; break;
+                case 39: field_isenabled39 = value; break;
+                case 40: field_isenabled40 = value; break;
+                case 41: field_isenabled41 = value; break;
+                case 42: field_isenabled42 = value; break;
+                case 43: field_isenabled43 = value; break;
+                case 44: field_isenabled44 = value; break;
+                case 45: field_isenabled45 = value; break;
             }
         }
         /// <summary>
