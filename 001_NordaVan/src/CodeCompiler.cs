@@ -28,18 +28,18 @@ namespace NordaVan {
             // still fails, clear them all, so ConteinsMethod then returns false for every id.
             MakeCode();
             loScript.bError = false;
-            string a = loScript.Compile(code);
+            loScript.Compile(code);
             if (loScript.bError)
             {
                 loScript.oCompiled.Errors.Cast<System.CodeDom.Compiler.CompilerError>().ToList().ForEach(x =>
                 {
                     // An error line maps to the id on the next END marker below it, or -1 if there
                     // is none.
-                    long met = GetMethodName(loScript.cSourceCode, x.Line);
+                    long id = GetMethodId(loScript.cSourceCode, x.Line);
                     // Matches only if the table's keys are boxed long values.
-                    if (ht.ContainsKey(met))
+                    if (ht.ContainsKey(id))
                     {
-                        ht.Remove(met);
+                        ht.Remove(id);
                     }
                 });
             }
@@ -49,7 +49,7 @@ namespace NordaVan {
             MakeCode();
             loScript.bError = false;
 
-            string b = loScript.Compile(code);
+            loScript.Compile(code);
             if (loScript.bError)
             {
                 ht.Clear();
@@ -68,9 +68,9 @@ namespace NordaVan {
         /// Returns null on success, otherwise the error message. The inner exception is preferred
         /// because reflection wraps exceptions thrown by the invoked method.
         /// </summary>
-        public string CallMethod(long lcMethod, params object[] loParameters) {
+        public string CallMethod(long id, params object[] loParameters) {
             try {
-                var a = loScript.oObjRef.GetType().InvokeMember("ExecuteCode" + lcMethod.ToString(), System.Reflection.BindingFlags.InvokeMethod, null, loScript.oObjRef, loParameters);
+                loScript.oObjRef.GetType().InvokeMember("ExecuteCode" + id, System.Reflection.BindingFlags.InvokeMethod, null, loScript.oObjRef, loParameters);
 
 
                 return null;
@@ -100,7 +100,7 @@ namespace NordaVan {
             {
                 // Parameters[0] must be a FastProcessor. Category and filename are set only when
                 // submititem is not null, and a failed category lookup leaves Category empty. The
-                // marker lines and the \r\n breaks must stay in step with GetMethodName.
+                // marker lines and the \r\n breaks must stay in step with GetMethodId.
                 code = code + "//##METHOD START " + oper.Key.ToString() + " \r\npublic object ExecuteCode" + oper.Key.ToString() + @"(params object[] Parameters) {
 
 FastProcessor processor =null;string filename="""";string Category="""";try{
@@ -117,7 +117,7 @@ return null;}finally{ processor=null;filename=null;Category=null; }}
 
 
 
-        private static long GetMethodName(string cd, int line)
+        private static long GetMethodId(string cd, int line)
         {
 
             try
@@ -127,10 +127,10 @@ return null;}finally{ processor=null;filename=null;Category=null; }}
                 {
                     if (spl[i].StartsWith("//##METHOD END "))
                     {
-                        long met = -1;
+                        long id = -1;
                         string h = spl[i].Replace("//##METHOD END ", "");
-                        long.TryParse(h, out met);
-                        return met;
+                        long.TryParse(h, out id);
+                        return id;
                     }
                 }
                 return -1;

@@ -13,19 +13,19 @@ namespace NordaVan
         {
             var processName = Process.GetProcessById(pid).ProcessName;
             var processesByName = Process.GetProcessesByName(processName);
-            string processIndexdName = null;
+            string processIndexedName = null;
 
             for (var index = 0; index < processesByName.Length; index++)
             {
-                processIndexdName = index == 0 ? processName : processName + "#" + index;
-                using (var processId = new PerformanceCounter("Process", "ID Process", processIndexdName))
+                processIndexedName = index == 0 ? processName : processName + "#" + index;
+                using (var processId = new PerformanceCounter("Process", "ID Process", processIndexedName))
                     if ((int)processId.NextValue() == pid)
                     {
-                        return processIndexdName;
+                        return processIndexedName;
                     }
             }
 
-            return processIndexdName;
+            return processIndexedName;
         }
 
         private static Process FindPidFromIndexedProcessName(string indexedProcessName)

@@ -20,17 +20,17 @@ namespace NordaVan
                 // rather than the local machine zone. The parenthesised number is the length of
                 // the URL that follows, so the two must change together.
                 html = "<!-- saved from url=(0037)http://www.htmlrender.example/11.html -->\r\n" + html;             
-                string random = Path.GetRandomFileName();
+                string fileName = Path.GetRandomFileName();
                 // GetTempPath ends with a directory separator, so plain concatenation yields a
                 // full file path.
-                string tempPath = string.Format("{0}{1}", Path.GetTempPath(), random);
+                string tempPath = string.Format("{0}{1}", Path.GetTempPath(), fileName);
                 // GetRandomFileName already carries an extension, which is replaced here so IE
                 // opens the file as HTML.
                 tempPath = Path.ChangeExtension(tempPath, "htm");
 
                 File.WriteAllText(tempPath, html);
 
-                string Result = "";
+                string result = "";
                 // Keeps WatiN from moving the user's mouse pointer when the browser opens.
                 WatiN.Core.Settings.AutoMoveMousePointerToTopLeft = false;
                 IE ie = null;
@@ -41,22 +41,22 @@ namespace NordaVan
                     ie.GoTo(tempPath);
                     ie.WaitForCompleteMS(120);
 
-                    Result = ie.Html;
+                    result = ie.Html;
 
                     ie.Close();
                 }
-                catch (Exception ex5)
+                catch (Exception)
                 {
                     // A failed page still closes the hidden browser.
                     if (ie != null) ie.Close();
                 }
                 File.Delete(tempPath);
 
-                // Result stays empty if the browser fails, and the outer catch also returns empty,
+                // result stays empty if the browser fails, and the outer catch also returns empty,
                 // so callers get "" for any failure.
-                return Result;
+                return result;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return "";
 

@@ -100,9 +100,7 @@ namespace NordaVan
                 if (pr.field_value45 == "") is_campaign = 0;
                 else
                 {
-                    int test = 0;
-                    int.TryParse(pr.field_value45, out test);
-                    is_campaign = test;
+                    int.TryParse(pr.field_value45, out is_campaign);
                 }
             }
         }
@@ -234,43 +232,43 @@ namespace NordaVan
         public string GetFieldResultingValue(string field_name, long service_id)
         {
             string s = null;
-            LoginData smt = Globals.datamanager.GetLoginData(profile_id, service_id);
+            LoginData loginData = Globals.datamanager.GetLoginData(profile_id, service_id);
             switch (field_name)
             {
                 // Without login data this gives "", not null, so the caller can tell "no link"
                 // apart from "unknown field".
                 case "ActLink":
-                    if (smt != null)
-                        s = smt.actlink;
+                    if (loginData != null)
+                        s = loginData.actlink;
                     else
                         s = "";
                     break;
                 // Order: stored per-service email, then a stored login that looks like an address,
                 // then the rewritten profile email. Nothing is saved here.
                 case "Email":
-                    if (smt != null)
+                    if (loginData != null)
                     {
-                        if (smt.email != null && smt.email != "")
+                        if (loginData.email != null && loginData.email != "")
                         {
-                            s = smt.email;
+                            s = loginData.email;
                         }
                         if (s == null &&
-                            smt.login != null && smt.login != ""
-                            && smt.login.Contains("@")
-                            ) s = smt.login;
+                            loginData.login != null && loginData.login != ""
+                            && loginData.login.Contains("@")
+                            ) s = loginData.login;
                     }
                     if (s == null) s = Rewriter.Rewrite(email, false);
                     break;
                 case "Login":
-                    if (smt != null
-                        && smt.login != null
-                        && smt.login != "")
+                    if (loginData != null
+                        && loginData.login != null
+                        && loginData.login != "")
                     {
-                        if (smt.login.Contains("@"))
-                            s = smt.login.Substring(0, smt.login.IndexOf("@"));
+                        if (loginData.login.Contains("@"))
+                            s = loginData.login.Substring(0, loginData.login.IndexOf("@"));
                         else
-                            s = smt.login;
-                        s = s.Trim().Replace("\r", "").Replace("\n", ""); ;
+                            s = loginData.login;
+                        s = s.Trim().Replace("\r", "").Replace("\n", "");
                     }
                     if (s == null)
                     {
@@ -285,30 +283,30 @@ namespace NordaVan
                         }
                         else
                         {
-                            if (smt == null)
+                            if (loginData == null)
                             {
-                                smt = new LoginData();
+                                loginData = new LoginData();
                             }
 
                             // The rewritten login is saved for this profile/service pair. That way
                             // a later call finds it in the login data instead of rewriting again.
                             s = Rewriter.Rewrite(login, false);
-                            smt.profile_id = profile_id;
-                            smt.service_id = service_id;
+                            loginData.profile_id = profile_id;
+                            loginData.service_id = service_id;
 
                             // Trim drops outer whitespace, and the Replace calls remove inner
                             // breaks too: " jo\nsmith\r\n" becomes "josmith".
                             s = s.Trim().Replace("\r", "").Replace("\n", "");
 
-                            smt.login = s;
-                            Globals.datamanager.SaveLoginData(smt);
+                            loginData.login = s;
+                            Globals.datamanager.SaveLoginData(loginData);
                         }
                     }
                     break;
                 case "Password":
-                    if (smt != null && smt.password != null && smt.password != "")
+                    if (loginData != null && loginData.password != null && loginData.password != "")
                     {
-                        s = smt.password;
+                        s = loginData.password;
                     }
 
                     if (s == null) s = Rewriter.Rewrite(password, false);
@@ -322,32 +320,32 @@ namespace NordaVan
                 // Handled like Login: a stored site name wins; otherwise the rewritten profile
                 // page is stored under this profile/service pair.
                 case "Site Page":
-                    if (smt != null && smt.sitename != null && smt.sitename != "")
+                    if (loginData != null && loginData.sitename != null && loginData.sitename != "")
                     {
-                        s = smt.sitename;
+                        s = loginData.sitename;
                     }
 
                     if (s == null)
                     {
                         s = Rewriter.Rewrite(sitepage, false);
-                        if (smt == null)
+                        if (loginData == null)
                         {
-                            smt = new LoginData();
+                            loginData = new LoginData();
                         }
 
-                        smt.profile_id = profile_id;
-                        smt.service_id = service_id;
+                        loginData.profile_id = profile_id;
+                        loginData.service_id = service_id;
                         s = s.Trim().Replace("\r", "").Replace("\n", "");
 
-                        smt.sitename = s;
-                        Globals.datamanager.SaveLoginData(smt);
+                        loginData.sitename = s;
+                        Globals.datamanager.SaveLoginData(loginData);
                     }
                     break;
                 case "Full Name":
                     // C# concatenation turns a null name into "", so a profile with only a first
                     // name still gives a value once trimmed.
                     s = Rewriter.Rewrite(firstname + " " + lastname, false);
-                    s = s.Trim().Replace("\r", "").Replace("\n", ""); ;
+                    s = s.Trim().Replace("\r", "").Replace("\n", "");
                     break;
             }
 
