@@ -182,10 +182,10 @@ namespace NordaVan
                 {
                     foreach (dsMain.LinkManagerRow r in taskItemsTbl)
                     {
-                        LinkManager k = GetLinkManager(r.id);
+                        LinkManager link = GetLinkManager(r.id);
                         arr.Add(r.link);
-                        k.active = true;
-                        EditLinkManager(k);
+                        link.active = true;
+                        EditLinkManager(link);
                     }
 
                     taskItemsTbl.Clear();
@@ -225,11 +225,11 @@ namespace NordaVan
         /// it is null. For example, children a (pr "3") and b (pr null) give "a|3\r\nb|". If any
         /// child has usecategories set, the loop stops and the whole result is "".
         /// </summary>
-        public string GetChildNoCategories(long id, long servivetypeid)
+        public string GetChildNoCategories(long id, long service_type_id)
         {
             var services =
                 from n in dsdata.Services
-                where n.parent_id == id && n.service_type_id == servivetypeid
+                where n.parent_id == id && n.service_type_id == service_type_id
                 select n;
             string childs_all = "";
             bool usecategories = false;
@@ -257,11 +257,11 @@ namespace NordaVan
         /// <summary>
         /// Same format as GetChildNoCategories, but the usecategories flag is ignored.
         /// </summary>
-        public string GetChildAll(long id, long servivetypeid)
+        public string GetChildAll(long id, long service_type_id)
         {
             var services =
               from n in dsdata.Services
-              where n.parent_id == id && n.service_type_id == servivetypeid
+              where n.parent_id == id && n.service_type_id == service_type_id
               select n;
             string childs_all = "";
             foreach (dsMain.ServicesRow r in services)
@@ -277,12 +277,9 @@ namespace NordaVan
             return childs_all;
         }
 
-        /// <summary>
-        /// ConnectionState.Closed is 0, so this opens the connection only when it is closed.
-        /// </summary>
         public void ResetServiceState(long _profile_id, long _service_id)
         {
-            if (connection.State == 0)
+            if (connection.State == ConnectionState.Closed)
                 connection.Open();
             SQLiteCommand command = connection.CreateCommand();
             // Two statements run in one call. LoginData rows for this service and profile get
@@ -309,7 +306,7 @@ namespace NordaVan
         public void ResetTaskState(long task_id, long item_id)
         {
             SQLiteCommand command = connection.CreateCommand();
-            if (connection.State == 0)
+            if (connection.State == ConnectionState.Closed)
                 connection.Open();
             // Only rows in status 'error' for this task are cleared. Other statuses are kept.
             command.CommandText = "UPDATE       TaskItemStatus SET status ='', last_message ='' where status='error' and task_id=@task_id";
@@ -329,7 +326,7 @@ namespace NordaVan
         public void ClearCategories(long service_id, long submit_item_id)
         {
             SQLiteCommand command = connection.CreateCommand();
-            if (connection.State == 0)
+            if (connection.State == ConnectionState.Closed)
                 connection.Open();
             // Only rows with profile_id -1 for this service and item lose their category name.
             command.CommandText = "update Itemstatus set category_name='' where profile_id=-1 and service_id=@service_id and item_id=@item_id";
@@ -339,16 +336,16 @@ namespace NordaVan
         }
 
 
-        public void MarkIndexedLink(long p)
+        public void MarkIndexedLink(long id)
         {
             // Any exception is swallowed, so callers cannot tell whether the row was marked.
             try
             {
                 var command = connection.CreateCommand();
-                if (connection.State == 0)
+                if (connection.State == ConnectionState.Closed)
                     connection.Open();
                 command.CommandText = "update Linkmanager set indexed=1 where id=@id";
-                command.Parameters.AddWithValue("@id", p);
+                command.Parameters.AddWithValue("@id", id);
                 command.ExecuteNonQuery();
             }
             catch
@@ -366,7 +363,7 @@ namespace NordaVan
             lock (locker)
             {
                 SQLiteCommand command = connection.CreateCommand();
-                if (connection.State == 0)
+                if (connection.State == ConnectionState.Closed)
                     connection.Open();
                 command.CommandText = "select * from RandLinks where id=@id";
                 command.Parameters.AddWithValue("@id", id);
@@ -416,21 +413,21 @@ namespace NordaVan
 
 
             SQLiteCommand command = connection.CreateCommand();
-            if (connection.State == 0)
+            if (connection.State == ConnectionState.Closed)
                 connection.Open();
             command.CommandText = "SELECT   id,name FROM            RandLinks WHERE project_id=@project_id";
             command.Parameters.AddWithValue("@project_id", project_id);
-            using (SQLiteDataReader r = command.ExecuteReader())
+            using (SQLiteDataReader reader = command.ExecuteReader())
             {
-                while (r.Read())
+                while (reader.Read())
                 {
-                    DataRow rr = dt.Rows.Add();
+                    DataRow row = dt.Rows.Add();
                     // The value is read as Int32 and stored in an Int64 column.
-                    rr[0] = r.GetInt32(0);
-                    if (!r.IsDBNull(1))
-                        rr[1] = r.GetString(1);
+                    row[0] = reader.GetInt32(0);
+                    if (!reader.IsDBNull(1))
+                        row[1] = reader.GetString(1);
                     else
-                        rr[1] = string.Empty;
+                        row[1] = string.Empty;
 
                 }
             }
@@ -442,7 +439,7 @@ namespace NordaVan
             lock (locker)
             {
                 SQLiteCommand command = connection.CreateCommand();
-                if (connection.State == 0)
+                if (connection.State == ConnectionState.Closed)
                     connection.Open();
                 command.CommandText = "delete from  RandLinks where id =@id";
                 command.Parameters.AddWithValue("@id", id);
@@ -462,7 +459,7 @@ namespace NordaVan
                 if (rl.id > 0)
                 {
                     SQLiteCommand command = connection.CreateCommand();
-                    if (connection.State == 0)
+                    if (connection.State == ConnectionState.Closed)
                         connection.Open();
                     command.CommandText = @"UPDATE RandLinks SET  name = @name, links =@links WHERE  id = @id";
                     System.Data.Common.DbParameter id = command.CreateParameter();
@@ -484,7 +481,7 @@ namespace NordaVan
                 else
                 {
                     SQLiteCommand command = connection.CreateCommand();
-                    if (connection.State == 0)
+                    if (connection.State == ConnectionState.Closed)
                         connection.Open();
                     // last_insert_rowid() runs on the same connection right after the insert, so
                     // ExecuteScalar returns the new row's id. Holding locker keeps other locked
@@ -528,14 +525,14 @@ namespace NordaVan
             {
                 Hashtable parameters = new Hashtable();
 
-                var k = from n in dsdata.Operations
-                        join v in dsdata.Services on n.service_id equals v.service_id
-                        where n.operation_name == "Execute Code" && v.usesocket == 1 && n.active
-                        select n;
+                var operations = from op in dsdata.Operations
+                        join service in dsdata.Services on op.service_id equals service.service_id
+                        where op.operation_name == "Execute Code" && service.usesocket == 1 && op.active
+                        select op;
 
-                foreach (dsMain.OperationsRow b in k)
+                foreach (dsMain.OperationsRow op in operations)
                 {
-                    parameters.Add(b.operation_id, b.operation_param);
+                    parameters.Add(op.operation_id, op.operation_param);
                 }
 
                 return parameters;
@@ -563,12 +560,11 @@ namespace NordaVan
         /// </summary>
         public DateTime GetCampaignMinDate( long campaign_id)
         {
-            var endDate =  QueriesAdapter.CampaignMinDate(campaign_id);
-            if (endDate == null)
+            var minDate =  QueriesAdapter.CampaignMinDate(campaign_id);
+            if (minDate == null)
                 return DateTime.MinValue;
 
-            DateTime k = DateTime.ParseExact(endDate.ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-            return k;
+            return DateTime.ParseExact(minDate.ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
         }
 
@@ -581,8 +577,7 @@ namespace NordaVan
             if (endDate == null)
                 return DateTime.MinValue;
 
-            DateTime k = DateTime.ParseExact(endDate.ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-            return k;
+            return DateTime.ParseExact(endDate.ToString(), "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 

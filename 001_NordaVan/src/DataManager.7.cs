@@ -43,11 +43,8 @@ namespace NordaVan
                                                     new DataColumn("processor_mode",typeof(int))
                                                 });
 
-            ArrayList arr = GetScheduledTaskList(project_id);
-
-            foreach (object o in arr)
+            foreach (ScheduledTask st in GetScheduledTaskList(project_id))
             {
-                ScheduledTask st = ((ScheduledTask)o);
                 ServiceType svt = GetServiceType(st.service_type);
                 Profile pr = new Profile(st.profile_id);
                 if (svt == null)
@@ -106,13 +103,13 @@ namespace NordaVan
                 dr["task_type"] = task_type;
                 if (st.parent_task_id > 0)
                 {
-                    ScheduledTask st1 = GetScheduledTask(st.parent_task_id);
-                    if (st1 != null)
+                    ScheduledTask parent_task = GetScheduledTask(st.parent_task_id);
+                    if (parent_task != null)
                     {
                         // Children of a mode 4 task keep their own dates. Other children run after
                         // the parent, and chained 0 means after the parent completes, nonzero
                         // after it completes for the day.
-                        if (st1.processor_mode == 4)
+                        if (parent_task.processor_mode == 4)
                         {
                             dr["start_date"] = st.start_date;
                             dr["start_date_text"] = st.start_date.ToShortDateString() + " " + st.start_date.ToShortTimeString();
@@ -121,11 +118,11 @@ namespace NordaVan
                         {
                             if (st.chained == 0)
                             {
-                                dr["start_date_text"] = "after '" + st1.task_name + "' task completed";
+                                dr["start_date_text"] = "after '" + parent_task.task_name + "' task completed";
                             }
                             else
                             {
-                                dr["start_date_text"] = "after '" + st1.task_name + "' task completed for day";
+                                dr["start_date_text"] = "after '" + parent_task.task_name + "' task completed for day";
                             }
                         }
                     }
@@ -168,10 +165,10 @@ namespace NordaVan
                 {
                     if (st.parent_task_id > 0)
                     {
-                        ScheduledTask st1 = GetScheduledTask(st.parent_task_id);
-                        if (st1 != null)
+                        ScheduledTask parent_task = GetScheduledTask(st.parent_task_id);
+                        if (parent_task != null)
                         {
-                            if (st1.processor_mode == 4)
+                            if (parent_task.processor_mode == 4)
                             {
                                 DateTime next_date = CalculalateNextDate(st);
                                 dr["next_date"] = next_date;
@@ -181,11 +178,11 @@ namespace NordaVan
                             {
                                 if (st.chained == 0)
                                 {
-                                    dr["next_date_text"] = "after '" + st1.task_name + "' task completed";
+                                    dr["next_date_text"] = "after '" + parent_task.task_name + "' task completed";
                                 }
                                 else
                                 {
-                                    dr["next_date_text"] = "after '" + st1.task_name + "' task completed for day";
+                                    dr["next_date_text"] = "after '" + parent_task.task_name + "' task completed for day";
                                 }
                             }
 
@@ -649,7 +646,7 @@ namespace NordaVan
         public DateTime CalculalateNextDate(ScheduledTask st)
         {
             DateTime now = DateTime.Now;
-            DateTime null_time = new DateTime(now.Year, now.Month, now.Day, 0, 0, 0);
+            DateTime today = new DateTime(now.Year, now.Month, now.Day, 0, 0, 0);
 
             if (st.enabled == 0)
             {
@@ -665,9 +662,9 @@ namespace NordaVan
             // A last run before today's midnight schedules today at the start time, even if that
             // time has already passed. Example: start 09:30, last run yesterday at 10:00 gives
             // today 09:30.
-            if (st.last_post < null_time)
+            if (st.last_post < today)
             {
-                nextdt = new DateTime(null_time.Year, null_time.Month, null_time.Day, st.start_date.Hour, st.start_date.Minute, 0);
+                nextdt = new DateTime(today.Year, today.Month, today.Day, st.start_date.Hour, st.start_date.Minute, 0);
             }
             else
             {
@@ -705,9 +702,9 @@ namespace NordaVan
                     link_type = 1;
                 }
 
-                string[] arr = si.submittedurl.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] urls = si.submittedurl.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-                foreach (string url in arr)
+                foreach (string url in urls)
                 {
                     TaskSubmittedLinks tsl = new TaskSubmittedLinks();
                     tsl.task_id = task_id;
@@ -746,7 +743,7 @@ namespace NordaVan
                 param_task_id.Value = o.task_id;
                 param_url.Value = o.url;
                 param_linktype.Value = o.linktype;
-                string newID = cmd.ExecuteScalar().ToString();
+                cmd.ExecuteScalar();
             }
         }
 
@@ -1061,7 +1058,7 @@ namespace NordaVan
                 }
                 else
                 {
-                    ret.parent_task_id = (int)dr.parent_task_id;
+                    ret.parent_task_id = dr.parent_task_id;
                 }
                 if (ret.parent_task_id == -1) return null;
 

@@ -548,12 +548,12 @@ namespace NordaVan
 
         public dsMain.ServicesRow AddService(Service o)
         {
-            dsMain.ServiceTypeRow str = dsdata.ServiceType.FindByservice_type_id(o.service_type_id);
+            dsMain.ServiceTypeRow service_type_row = dsdata.ServiceType.FindByservice_type_id(o.service_type_id);
             // If the service type is unknown, nothing is added to the dataset or the database, and
             // null is returned.
-            if (str != null)
+            if (service_type_row != null)
             {
-                dsMain.ServicesRow r = dsdata.Services.AddServicesRow(str, o.url, o.usecategories, o.parent_id, o.actemail, o.actlink, o.passwordq, o.usesocket, o.pr, o.isplatform, o.sc_queries, o.sc_url, o.sc_check);
+                dsMain.ServicesRow r = dsdata.Services.AddServicesRow(service_type_row, o.url, o.usecategories, o.parent_id, o.actemail, o.actlink, o.passwordq, o.usesocket, o.pr, o.isplatform, o.sc_queries, o.sc_url, o.sc_check);
                 SQLiteCommand cmd = connection.CreateCommand();
                 if (connection.State == ConnectionState.Closed)
                     connection.Open();
@@ -642,7 +642,7 @@ namespace NordaVan
         {
            
             var l = from n in dsdata.Services where n.url == url select n;
-            dsMain.ServicesRow r= (dsMain.ServicesRow)l.FirstOrDefault();
+            dsMain.ServicesRow r= l.FirstOrDefault();
 
             if (r != null)
             {
@@ -655,7 +655,7 @@ namespace NordaVan
         {
             // Only the first service with this url is returned, and null if there is none.
             var l = from n in dsdata.Services where n.url == url select n;
-            dsMain.ServicesRow r = (dsMain.ServicesRow)l.FirstOrDefault();
+            dsMain.ServicesRow r = l.FirstOrDefault();
 
             if (r != null)
             {
@@ -670,7 +670,7 @@ namespace NordaVan
             var l = from n in dsdata.Services
                     where n.url == url && n.service_type_id == service_type_id
                     select n;
-            dsMain.ServicesRow r = (dsMain.ServicesRow)l.FirstOrDefault();
+            dsMain.ServicesRow r = l.FirstOrDefault();
 
             if (r != null)
             {
@@ -830,7 +830,7 @@ namespace NordaVan
                 if (string.IsNullOrEmpty(field.link_format) && string.IsNullOrEmpty(field.field_type))
                     return;
                 // The new row reaches the database only when the dataset is next saved.
-                dsMain.FieldsLinkFormatRow fr = dsdata.FieldsLinkFormat.AddFieldsLinkFormatRow(field.field_name, field.link_format, field.field_type);
+                dsdata.FieldsLinkFormat.AddFieldsLinkFormatRow(field.field_name, field.link_format, field.field_type);
             }
         }
         public FieldSettings GetFieldSetting(string field_name)
@@ -840,7 +840,7 @@ namespace NordaVan
             // settings.
             if (list.Count() > 0)
             {
-                dsMain.FieldsLinkFormatRow r = (dsMain.FieldsLinkFormatRow)list.FirstOrDefault();
+                dsMain.FieldsLinkFormatRow r = list.FirstOrDefault();
 
                 return new FieldSettings() { id = r.id, field_name = r.field_name, link_format = r.link_format, field_type = r.field_type };
             }

@@ -324,11 +324,11 @@ namespace NordaVan
                 bool finished = false;
                 using (System.ComponentModel.BackgroundWorker bw = new System.ComponentModel.BackgroundWorker())
                 {
-                    bw.DoWork += (a, b) =>
+                    bw.DoWork += (sender, e) =>
                     {
                         TaskSubmitStatus.Fill(dt, submit_item_id,service_type_id,task_id);
                     };
-                    bw.RunWorkerCompleted += (a, b) =>
+                    bw.RunWorkerCompleted += (sender, e) =>
                     {
                         finished = true;
                     };
@@ -538,14 +538,13 @@ namespace NordaVan
             dsMain.CategoriesNewRow row = dsdata.CategoriesNew.FindByservice_id(service_id);
             if (row == null) return result;
 
-            string str = row.value;
-            string[] n = str.Split(new string[] { "\r\n" },StringSplitOptions.RemoveEmptyEntries);
+            string[] categories = row.value.Split(new string[] { "\r\n" },StringSplitOptions.RemoveEmptyEntries);
             int i = 0;
-            foreach (var l in n)
+            foreach (var category in categories)
             { 
                 DataRow r = result.Rows.Add();
                 r[0] = i;
-                r[1] = l;
+                r[1] = category;
                 i++;
             }
 
@@ -586,35 +585,35 @@ namespace NordaVan
         {
             System.Collections.Hashtable result = new System.Collections.Hashtable();
             var query = from n in dsdata.Services where (n.actemail != null) select n;
-            foreach (dsMain.ServicesRow row1 in query)
+            foreach (dsMain.ServicesRow service_row in query)
             {
-                Service row = GetService(row1.service_id);
-                if (row.actemail == "#domain#")
+                Service service = GetService(service_row.service_id);
+                if (service.actemail == "#domain#")
                 {
-                    if (row.parent_id > 0)
+                    if (service.parent_id > 0)
                     {
-                        string u = row.url;
-                        if (!u.StartsWith("http://") && !u.StartsWith("https://"))
-                            u = "http://" + row.url;
-                        System.Uri i = null;
-                        System.Uri.TryCreate(u, UriKind.Absolute, out i);
-                        if (i!=null && i.Host!=null)
+                        string url = service.url;
+                        if (!url.StartsWith("http://") && !url.StartsWith("https://"))
+                            url = "http://" + service.url;
+                        System.Uri uri = null;
+                        System.Uri.TryCreate(url, UriKind.Absolute, out uri);
+                        if (uri!=null && uri.Host!=null)
                         {
-                            string h = i.Host;
-                            if (h.StartsWith("www."))
-                                h = h.Remove(0, 4);
-                            if (!result.ContainsKey(h))
-                                result.Add(h, row);
+                            string host = uri.Host;
+                            if (host.StartsWith("www."))
+                                host = host.Remove(0, 4);
+                            if (!result.ContainsKey(host))
+                                result.Add(host, service);
                         }
                     }
                 }
                 else
                 {
-                    foreach (string s in row.actemail.Split("|".ToCharArray()))
+                    foreach (string s in service.actemail.Split("|".ToCharArray()))
                     {
                         string k = s.ToLower();
                         if (!result.ContainsKey(k))
-                            result.Add(k, row);
+                            result.Add(k, service);
                     }
                 }
             }
@@ -628,25 +627,25 @@ namespace NordaVan
         {
             Hashtable result = new Hashtable();
             var query = from n in dsdata.Services where (n.actemail != null) select n;
-            foreach (dsMain.ServicesRow row1 in query)
+            foreach (dsMain.ServicesRow service_row in query)
             {
-                Service row = GetService(row1.service_id);
-                if (row.actemail == "#domain#")
+                Service service = GetService(service_row.service_id);
+                if (service.actemail == "#domain#")
                 {
-                    if (row.parent_id > 0)
+                    if (service.parent_id > 0)
                     {
-                        string u = row.url;
-                        if (!u.StartsWith("http://") && !u.StartsWith("https://"))
-                            u = "http://" + row.url;
-                        System.Uri i = null;
-                        System.Uri.TryCreate(u, UriKind.Absolute, out i);
-                        if (i != null && i.Host != null)
+                        string url = service.url;
+                        if (!url.StartsWith("http://") && !url.StartsWith("https://"))
+                            url = "http://" + service.url;
+                        System.Uri uri = null;
+                        System.Uri.TryCreate(url, UriKind.Absolute, out uri);
+                        if (uri != null && uri.Host != null)
                         {
-                            string h = i.Host;
-                            if (h.StartsWith("www."))
-                                h = h.Remove(0, 4);
-                            if (!result.ContainsKey(h))
-                                result.Add(h, row);
+                            string host = uri.Host;
+                            if (host.StartsWith("www."))
+                                host = host.Remove(0, 4);
+                            if (!result.ContainsKey(host))
+                                result.Add(host, service);
                         }
                     }
                 }

@@ -94,13 +94,13 @@ namespace NordaVan
                     if (connection.State == ConnectionState.Closed)
                         connection.Open();
                     cmd.CommandText = "update ItemStatus set status=@status,last_message=@last_message where item_status_id=" + _item_status_id.ToString();
-                    DbParameter category_name = select.CreateParameter();
+                    DbParameter status = select.CreateParameter();
                     DbParameter state_message = select.CreateParameter();
-                    cmd.Parameters.Add(category_name);
+                    cmd.Parameters.Add(status);
                     cmd.Parameters.Add(state_message);
-                    category_name.ParameterName = "status";
+                    status.ParameterName = "status";
                     state_message.ParameterName = "last_message";
-                    category_name.Value = _state;
+                    status.Value = _state;
                     state_message.Value = _state_message;
                     cmd.ExecuteNonQuery();
                     cmd.Dispose();
@@ -163,19 +163,19 @@ namespace NordaVan
                     if (connection.State == ConnectionState.Closed)
                         connection.Open();
                     cmd.CommandText = "update TaskItemStatus set status=@status,last_message=@last_message,profile_id=@profile_id,dateadded=@dateadded where item_status_id=" + _item_status_id.ToString();
-                    DbParameter category_name = cmd.CreateParameter();
+                    DbParameter status = cmd.CreateParameter();
                     DbParameter state_message = cmd.CreateParameter();
                     DbParameter profile_id = cmd.CreateParameter();
                     DbParameter dateadded = cmd.CreateParameter();
-                    cmd.Parameters.Add(category_name);
+                    cmd.Parameters.Add(status);
                     cmd.Parameters.Add(state_message);
                     cmd.Parameters.Add(profile_id);
                     cmd.Parameters.Add(dateadded);
-                    category_name.ParameterName = "status";
+                    status.ParameterName = "status";
                     state_message.ParameterName = "last_message";
                     profile_id.ParameterName = "profile_id";
                     dateadded.ParameterName = "dateadded";
-                    category_name.Value = _state;
+                    status.Value = _state;
                     state_message.Value = _state_message;
                     profile_id.Value = _profile_id;
                     dateadded.Value = DateTime.Now;
@@ -301,10 +301,10 @@ namespace NordaVan
             SQLiteDataReader reader = select.ExecuteReader(CommandBehavior.SingleRow);
             if (reader.Read())
             {
-                string str = ((reader["category_name"] == DBNull.Value) ? ("") : ((string)reader["category_name"]));
+                string category_name = reader["category_name"] == DBNull.Value ? "" : (string)reader["category_name"];
                 reader.Close();
-                str=str.Trim();
-                return str.Replace("(", "\\(").Replace(")", "\\)");
+                category_name=category_name.Trim();
+                return category_name.Replace("(", "\\(").Replace(")", "\\)");
             }
             reader.Close();
             return "";
@@ -355,31 +355,31 @@ namespace NordaVan
             {
                 myStream = File.OpenWrite(path + @"\" + filename + ".msc");
             }
-            BinaryFormatter myBo = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
 
-            myBo.Serialize(myStream, rec);
+            formatter.Serialize(myStream, rec);
             myStream.Close();
         }
 
         public long GetServiceTypeID(string name)
         {
-            var bookRow = from n in dsdata.ServiceType
+            var rows = from n in dsdata.ServiceType
                           where n.name == name
                           select n;
-            var book = bookRow.FirstOrDefault();
-            if (book != null)
-                return book.service_type_id;
+            var row = rows.FirstOrDefault();
+            if (row != null)
+                return row.service_type_id;
             else
                 return -1;
         }
         public long GetServiceID(string name)
         {
-            var bookRow = from n in dsdata.Services
+            var rows = from n in dsdata.Services
                           where n.url == name
                           select n;
-            var book = bookRow.FirstOrDefault();
-            if (book != null)
-                return book.service_id;
+            var row = rows.FirstOrDefault();
+            if (row != null)
+                return row.service_id;
             else
                 return -1;
         }
@@ -391,8 +391,8 @@ namespace NordaVan
                 long profile_id = -1;
                 try
                 {
-                    BinaryFormatter myBo = new BinaryFormatter { Binder = new ExportBinder() };
-                    ProfileExport rec = myBo.Deserialize(myStream) as ProfileExport;
+                    BinaryFormatter formatter = new BinaryFormatter { Binder = new ExportBinder() };
+                    ProfileExport rec = formatter.Deserialize(myStream) as ProfileExport;
                     Profile prof = rec.profile;
                     myStream.Close();
                     prof.Profile_id = 0;
@@ -429,8 +429,8 @@ namespace NordaVan
             try
             {
                 myStream = new FileStream(filename, FileMode.Open);
-                BinaryFormatter myFormater = new BinaryFormatter { Binder = new ExportBinder() };
-                rec = myFormater.Deserialize(myStream) as ServiceOpbect;
+                BinaryFormatter formatter = new BinaryFormatter { Binder = new ExportBinder() };
+                rec = formatter.Deserialize(myStream) as ServiceOpbect;
             }
             catch
             {
@@ -439,26 +439,25 @@ namespace NordaVan
                 return;
             }
             myStream.Close();
-            var service_typerow = from n in dsdata.ServiceType
+            var service_type_rows = from n in dsdata.ServiceType
                           where n.name == rec.service_type.name
                           select n;
-            var service_typeb = service_typerow.FirstOrDefault();
+            var service_type_row = service_type_rows.FirstOrDefault();
             ServiceType service_type = rec.service_type;
-            if (service_typeb != null)
+            if (service_type_row != null)
             {
-                service_type.id = service_typeb.service_type_id;
+                service_type.id = service_type_row.service_type_id;
                 EditServiceType(service_type);
             }
             else
             {
-                var itemStatus = AddServiceType(service_type);
-                service_type.id = itemStatus.service_type_id;
+                service_type.id = AddServiceType(service_type).service_type_id;
             }
             
             SubmitItemFields fields = rec.submititemfield;
             fields.service_type = service_type.id;
-            SubmitItemFields fieldsc = GetItemsFields(service_type.id);
-            if (!fieldsc.FieldIsEnabled(1))
+            SubmitItemFields existing_fields = GetItemsFields(service_type.id);
+            if (!existing_fields.FieldIsEnabled(1))
             {
                 SetSubmitItemFields(fields);
             }
@@ -466,44 +465,43 @@ namespace NordaVan
             var servicerows = from n in dsdata.Services
                           where n.url == rec.service.url &&n.service_id>0
                           select n;
-            var serviceb = servicerows.FirstOrDefault();
+            var service_row = servicerows.FirstOrDefault();
             Service curservice = rec.service;
 
             if (curservice.parent_id > 0 && rec.parent_service_name!=null)
             {
-                var parentservice = from n in dsdata.Services
+                var parent_rows = from n in dsdata.Services
                                     where n.url == rec.parent_service_name
                                     select n;
-                var parentserviceb = parentservice.FirstOrDefault();
-                if (parentserviceb != null)
+                var parent_row = parent_rows.FirstOrDefault();
+                if (parent_row != null)
                 {
-                    curservice.parent_id = parentserviceb.service_id;
-                    if(string.IsNullOrEmpty(curservice.actemail) && !parentserviceb.IsactemailNull())
+                    curservice.parent_id = parent_row.service_id;
+                    if(string.IsNullOrEmpty(curservice.actemail) && !parent_row.IsactemailNull())
                     {
-                        curservice.actemail = parentserviceb.actemail;
+                        curservice.actemail = parent_row.actemail;
                     }
-                    if (string.IsNullOrEmpty(curservice.passwordq) && !parentserviceb.IspasswordqNull())
+                    if (string.IsNullOrEmpty(curservice.passwordq) && !parent_row.IspasswordqNull())
                     {
-                        curservice.passwordq = parentserviceb.passwordq;
+                        curservice.passwordq = parent_row.passwordq;
                     }
-                    if (string.IsNullOrEmpty(curservice.actlink) && !parentserviceb.IsactlinkNull())
+                    if (string.IsNullOrEmpty(curservice.actlink) && !parent_row.IsactlinkNull())
                     {
-                        curservice.actlink = parentserviceb.actlink;
+                        curservice.actlink = parent_row.actlink;
                     }
                     
                 }
             }
 
             curservice.service_type_id = service_type.id;
-            if (serviceb != null)
+            if (service_row != null)
             {
-                curservice.id = serviceb.service_id;
+                curservice.id = service_row.service_id;
                 EditService(curservice);
             }
             else
             {
-                var itemStatus1 = AddService(curservice);
-                curservice.id = itemStatus1.service_id;
+                curservice.id = AddService(curservice).service_id;
             }
 
             DeleteServiceOperations(curservice.id);
@@ -604,34 +602,34 @@ namespace NordaVan
 
             if(!string.IsNullOrEmpty(rec.child_services))
             {
-                string[] sers2=rec.child_services.Split(new string[]{"\r\n"}, StringSplitOptions.RemoveEmptyEntries);
-                string sr=GetChildAll(curservice.id, curservice.service_type_id);
-                string[] sers=sr.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-                Hashtable serv_ht=new Hashtable();
-                foreach(string sr_ in sers){
-                    string[] sr_1=sr_.Split(new char[]{'|'}, StringSplitOptions.RemoveEmptyEntries);
-                    if(sr_1.Length>0)
+                string[] imported_children=rec.child_services.Split(new string[]{"\r\n"}, StringSplitOptions.RemoveEmptyEntries);
+                string existing=GetChildAll(curservice.id, curservice.service_type_id);
+                string[] existing_children=existing.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                Hashtable existing_urls=new Hashtable();
+                foreach(string child in existing_children){
+                    string[] parts=child.Split(new char[]{'|'}, StringSplitOptions.RemoveEmptyEntries);
+                    if(parts.Length>0)
                     {
-                        if(!serv_ht.ContainsKey(sr_1[0]))
+                        if(!existing_urls.ContainsKey(parts[0]))
                         {
-                            serv_ht.Add(sr_1[0], sr_1[0]);
+                            existing_urls.Add(parts[0], parts[0]);
                         }
                     }
                 }
-                foreach(string sr_ in sers2)
+                foreach(string child in imported_children)
                 {
-                    string[] sr_2=sr_.Split(new char[]{'|'}, StringSplitOptions.RemoveEmptyEntries);
-                    if(sr_2.Length>0)
+                    string[] parts=child.Split(new char[]{'|'}, StringSplitOptions.RemoveEmptyEntries);
+                    if(parts.Length>0)
                     {
-                        if(!serv_ht.ContainsKey(sr_2[0]))
+                        if(!existing_urls.ContainsKey(parts[0]))
                         {
-                            string category="";
-                            if(sr_2.Length>1)
+                            string pr="";
+                            if(parts.Length>1)
                             {
-                                category=sr_2[1];
+                                pr=parts[1];
                             }
                             var newrow = dsdata.Services.NewRow();
-                            newrow.ItemArray = new object[] { null, curservice.service_type_id,sr_2[0], false, curservice.id,curservice.actemail,curservice.actlink,curservice.passwordq,curservice.usesocket,category };
+                            newrow.ItemArray = new object[] { null, curservice.service_type_id,parts[0], false, curservice.id,curservice.actemail,curservice.actlink,curservice.passwordq,curservice.usesocket,pr };
                             dsdata.Services.Rows.Add(newrow);
                         }
                     }
