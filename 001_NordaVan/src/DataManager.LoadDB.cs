@@ -83,8 +83,8 @@ namespace NordaVan
                     // some of them exist, the batch fails at the first duplicate and the error is
                     // ignored, so the rest are not created by this step.
                     sqlc.CommandText = "select * from SQLITE_MASTER where name='IX_item_id_service_id_profile_id'";
-                    Object object_Test = sqlc.ExecuteScalar();
-                    if (object_Test == null)
+                    Object index = sqlc.ExecuteScalar();
+                    if (index == null)
                     {
                         try
                         {
@@ -108,9 +108,9 @@ namespace NordaVan
                 // start.
                 try
                 {
-                    SQLiteCommand qwe = connection.CreateCommand();
+                    SQLiteCommand exe = connection.CreateCommand();
                     if (connection.State == ConnectionState.Closed) { connection.Open(); }
-                    qwe.CommandText = 
+                    exe.CommandText = 
 @"CREATE INDEX IF NOT EXISTS ind_ItemStatus_item_id ON ItemStatus (item_id);
 CREATE INDEX IF NOT EXISTS ind_ItemStatus_profile_id ON ItemStatus (profile_id);
 CREATE INDEX IF NOT EXISTS ind_ItemStatus_service_id ON ItemStatus (service_id);
@@ -129,7 +129,7 @@ CREATE INDEX IF NOT EXISTS ind_taskitemstatus_service_id ON TaskItemStatus(servi
 CREATE INDEX IF NOT EXISTS ind_taskitemstatus_task_id ON TaskItemStatus(task_id);
 CREATE INDEX IF NOT EXISTS ind_Services_Service_type_id ON Services (service_type_id);
 CREATE INDEX IF NOT EXISTS ind_Services_parent_id ON Services (parent_id);";
-                    qwe.ExecuteNonQuery();
+                    exe.ExecuteNonQuery();
 
 
 
@@ -142,10 +142,10 @@ CREATE INDEX IF NOT EXISTS ind_Services_parent_id ON Services (parent_id);";
                 // does the table exist ?
                 try
                 {
-                    SQLiteCommand qwe = connection.CreateCommand();
+                    SQLiteCommand exe = connection.CreateCommand();
                     if (connection.State == ConnectionState.Closed) { connection.Open(); }
-                    qwe.CommandText = "select *  from LinkManager limit 1";
-                    qwe.ExecuteScalar();
+                    exe.CommandText = "select *  from LinkManager limit 1";
+                    exe.ExecuteScalar();
 
 
                 }
